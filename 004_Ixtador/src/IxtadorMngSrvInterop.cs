@@ -360,9 +360,10 @@ namespace Ixtador
         }
         public override bool Equals(object obj)
         {
-            // The argument is handed to the implementation as is, so a Matrix wrapper is compared
-            // against impl rather than being unwrapped first.
-            return impl.Equals(obj);
+            // A Matrix wrapper is unwrapped, so its implementation is compared against impl. Any
+            // other argument is handed to the implementation as is.
+            Matrix m = obj as Matrix;
+            return impl.Equals(m == null ? obj : m.impl);
         }
         public override int GetHashCode()
         {

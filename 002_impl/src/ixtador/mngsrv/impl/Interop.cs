@@ -56,6 +56,16 @@ namespace ixtador.mngsrv.impl
             this.nFlags_ = Matrix.HEAP_FLAG;
         }
 
+        /// <summary>
+        /// Holds no native block until Assign or Wrap gives it one. Non-null values are assigned
+        /// at once.
+        /// </summary>
+        public Matrix(double[,] values)
+        {
+            if (values != null)
+                this.Assign(values);
+        }
+
         void DisposeManaged()
         { this.ReleaseNative(); }
 
@@ -249,6 +259,46 @@ namespace ixtador.mngsrv.impl
 
             matrix.Assign(this);
             return matrix;			
+        }
+
+        public virtual double[,] As2DArray()
+        {
+            double[,] values = new double[Rows, Columns];
+            for (int row = 0; row < values.GetLength(0); ++row)
+                for (int column = 0; column < values.GetLength(1); ++column)
+                    values[row, column] = this[row, column];
+            return values;
+        }
+
+        /// <summary>
+        /// Copies the values of the given matrix, taking its shape.
+        /// </summary>
+        public virtual void Assign(Ixtador.Impl.IMatrix matrix)
+        {
+            this.Reshape(matrix.Rows, matrix.Columns);
+            for (int row = 0; row < matrix.Rows; ++row)
+                for (int column = 0; column < matrix.Columns; ++column)
+                    this[row, column] = matrix[row, column];
+        }
+
+        public virtual void Assign(double[,] matrix)
+        {
+            this.Reshape(matrix.GetLength(0), matrix.GetLength(1));
+            for (int row = 0; row < matrix.GetLength(0); ++row)
+                for (int column = 0; column < matrix.GetLength(1); ++column)
+                    this[row, column] = matrix[row, column];
+        }
+
+        /// <summary>
+        /// Gives this matrix an owned block of the given shape, unless its block already has it.
+        /// </summary>
+        void Reshape(int rows, int columns)
+        {
+            if (this.mem_ == 0 || Rows != rows || Columns != columns)
+            {
+                this.Wrap(Module1.AllocateMatrixData(rows, columns));
+                this.nFlags_ = Matrix.HEAP_FLAG;
+            }
         }
 
         /// <summary>
@@ -567,7 +617,7 @@ namespace ixtador.mngsrv.impl
             int len;
             void* pDataTable;
             double dataValue;
-            global::NativeHandleTarget* kparams;
+            std.NativeHandleTarget* kparams;
             global::DataParamType paramTypeValue;
             int colIndex0;
 
@@ -582,7 +632,7 @@ namespace ixtador.mngsrv.impl
                 // Temporary native parameter array. It is released once the table has been filled.
                 kparams = Module1.CreateParamArray(@params);
 
-                pDataTable = Module1.akg(Module1.as_DataParamType(keyParameter), kparams, (uint)len);
+                pDataTable = Module1.CreateEvaluator(Module1.as_DataParamType(keyParameter), kparams, (uint)len);
                 colIndex0 = 0;
                 // The guard keeps the do-while loops from running on an empty array. Zero rows
                 // give a table with no entries.
@@ -603,7 +653,7 @@ namespace ixtador.mngsrv.impl
 
                                     paramTypeValue = Module1.as_DataParamType(@params[innerParamIndex]);
                                     dataValue = data[ colIndex0, innerParamIndex ];
-                                    Module1.akf(pDataTable, row2, paramTypeValue, dataValue);
+                                    Module1.SetParamValue(pDataTable, row2, paramTypeValue, dataValue);
                                     innerParamIndex = innerParamIndex+1;
                                 }while(innerParamIndex<paramLen);
                             }
@@ -611,7 +661,7 @@ namespace ixtador.mngsrv.impl
                     }while(colIndex0<len);
                 }
                 // The parameter array is freed only after every value has been written.
-                Module1.aju(kparams);
+                Module1.DestroyParamVector(kparams);
 
                 this.mem_ = new System.IntPtr(pDataTable);
 
@@ -628,11 +678,21 @@ namespace ixtador.mngsrv.impl
                 // The handle is zeroed after freeing, so repeated disposal does nothing.
                 if(!mem_.Equals(new System.IntPtr(0)))
                 {
-                    Module1.akc(Module1.GetPointerFromIntPtr(mem_));
+                    Module1.ReleaseEvaluator(Module1.GetPointerFromIntPtr(mem_));
                     mem_=new System.IntPtr(0);
                 }
             }
 
+        }
+
+        public double Get(uint id, uint param)
+        {
+            throw new System.NotSupportedException("[tables]");
+        }
+
+        public static Ixtador.Impl.IDataTable Load(string analysisName, uint tableId, int step)
+        {
+            throw new System.NotSupportedException("[document]");
         }
 
         /// <summary>
@@ -680,7 +740,7 @@ namespace ixtador.mngsrv.impl
             // A zero raw address, for example after the table was disposed, throws instead of
             // reaching native code.
             if (rawTable!=null)
-                return Module1.akb(rawTable, x, y, Module1.as_DataParamType(param));
+                return Module1.InterpolateParam(rawTable, x, y, Module1.as_DataParamType(param));
             else
             {
                 throw new System.InvalidOperationException();
@@ -696,7 +756,7 @@ namespace ixtador.mngsrv.impl
     {
         public static void Initialize()
         {
-            Module1.aka();
+            Module1.InitializeTables();
         }
         /// <summary>
         /// Links a table id to a native table. SetFunctionInstance requires this link to exist
@@ -708,7 +768,7 @@ namespace ixtador.mngsrv.impl
            void* rawTable;
 
            rawTable = Module1.GetPointerFromIntPtr(table.RawAddress());
-            Module1.ajz(Module1.yi(tableId), rawTable);
+            Module1.RegisterTable(Module1.yi(tableId), rawTable);
         }
 
         /// <summary>
@@ -723,16 +783,16 @@ namespace ixtador.mngsrv.impl
                 throw new System.ArgumentOutOfRangeException("id", "A valid function ID must be greater than 0");
 
 
-            if (Module1.ajy(Module1.yi(tableId))==null)
+            if (Module1.GetTable(Module1.yi(tableId))==null)
                 throw new System.ArgumentOutOfRangeException("tableId", "Function must be associated with a known table. Call AssociatedTable first");
 
             context.SetID(Module1.yi(tableId), (uint)id);
-            Module1.ajx(Module1.yi(tableId), id);
+            Module1.SelectTable(Module1.yi(tableId), id);
         }
 
         public static void Cleanup()
         {
-            Module1.ajw();
+            Module1.ReleaseTables();
         }
 
         private Testing()
@@ -742,6 +802,8 @@ namespace ixtador.mngsrv.impl
 
 }
 
+namespace std
+{
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct NativeCppValue4
@@ -763,6 +825,7 @@ internal struct NativeCppEmpty
       NativeCppEmpty* source)
     {
     }
+}
 }
 
 namespace ixtador.mngsrv.impl
@@ -819,7 +882,7 @@ namespace ixtador.mngsrv.impl
             memSafeAccess_=new System.IntPtr(pSafeAccess);
 
             // The safe-access pointer is passed to native code as soon as it is stored.
-            Module1.alc(pSafeAccess);
+            Module1.ConfigureSafeAccess(pSafeAccess);
 
         }
 
@@ -880,12 +943,12 @@ namespace ixtador.mngsrv.impl
         {
             global::tablecontext.ScopedAccess* lAccess;
 
-            lAccess = Module1.ako();
+            lAccess = Module1.GetTableScopedAccess();
             int resultValue;
             // The native scoped value takes priority. The stored table id is used only when none
             // is present.
-            if (Module1.akv(Module1.abn(lAccess)))
-                resultValue =*(((int*) Module1.abn(lAccess)));
+            if (Module1.IsGidValid(Module1.GetFirstGid(lAccess)))
+                resultValue =*(((int*) Module1.GetFirstGid(lAccess)));
 
             else
                 resultValue = (int)(tableId_);
@@ -897,17 +960,21 @@ namespace ixtador.mngsrv.impl
         {
             global::tablecontext.ScopedAccess* lAccess;
 
-            lAccess = Module1.ako();
+            lAccess = Module1.GetTableScopedAccess();
             int resultValue;
             // The native scoped value takes priority. The stored instance id is used only when
             // none is present.
-            if (Module1.akv(Module1.abo(lAccess)))
-                resultValue = *(((int*) Module1.abo(lAccess)));
+            if (Module1.IsGidValid(Module1.GetSecondGid(lAccess)))
+                resultValue = *(((int*) Module1.GetSecondGid(lAccess)));
             else
                 resultValue =(int)(id_);
 
             return (uint)resultValue;
         }
+
+        public virtual double GetParam(uint param) { throw new System.NotSupportedException("[tables]"); }
+        public virtual double GetPrevStepParam(uint param) { throw new System.NotSupportedException("[tables]"); }
+        public virtual void SetParam(uint param, double value) { throw new System.NotSupportedException("[tables]"); }
 
     }
 
@@ -1009,6 +1076,11 @@ namespace Ixtador
             return value_.CompareTo(other.value_);
         }
 
+        public int CompareTo(object other)
+        {
+            return CompareTo((GID)other);
+        }
+
        public override int GetHashCode()
         {   
             uint lValue = (uint)value_;
@@ -1095,10 +1167,15 @@ namespace Ixtador
             return lResult;
         }
 
+        public int CompareTo(object other)
+        {
+            return CompareTo((GGID)other);
+        }
+
         public override int GetHashCode()
         {
             // The hash combines both ids, consistent with Equals.
-            return global::Module1.GetSafeHashCode<GID, GID>(this.gidContainer_, this.gidObject_);
+            return global::Module1.CombineHashCodes<GID, GID>(this.gidContainer_, this.gidObject_);
         }
 
         // Properties.
@@ -1151,7 +1228,7 @@ namespace Ixtador
             if (lSelf!=null)
             {
 
-                global::Module1.amj(lSelf);
+                global::Module1.CheckViewEnumerator(lSelf);
                 global::Module1.delete(lSelf, 20U);
                 nint nullVal;
                 nullVal = new System.IntPtr(0);
@@ -1169,7 +1246,7 @@ namespace Ixtador
             pEnumeratorImpl =  global::Module1.GetViewEnumeratorPointer(ref this.memImpl_);
             // After disposal the handle is zero and enumeration throws.
             if (pEnumeratorImpl!=null)
-                return global::Module1.aml(pEnumeratorImpl);
+                return global::Module1.IsViewEnumeratorValid(pEnumeratorImpl);
             else
                 throw new System.InvalidOperationException();
         }
@@ -1180,7 +1257,7 @@ namespace Ixtador
             pEnumeratorImpl = global::Module1.GetViewEnumeratorPointer(ref this.memImpl_);
             // Throws once the native enumerator has been released.
             if (pEnumeratorImpl!=null)
-                global::Module1.amn(pEnumeratorImpl);
+                global::Module1.ResetViewEnumerator(pEnumeratorImpl);
             else
                 throw new System.InvalidOperationException();
         }
@@ -1233,7 +1310,7 @@ namespace Ixtador
             pConstIterImpl = global::Module1.GetViewEnumeratorPointer(ref this.memImpl_);
             if (pConstIterImpl!=null)
             {
-                global::Module1.amj(pConstIterImpl);
+                global::Module1.CheckViewEnumerator(pConstIterImpl);
                 global::Module1.delete(pConstIterImpl, 20U);
                 nint nullVal;
                 nullVal = new System.IntPtr(0);
@@ -1249,7 +1326,7 @@ namespace Ixtador
             pConstIterImpl = global::Module1.GetViewEnumeratorPointer(ref this.memImpl_);
             // Each call builds a new enumerator from the native iterator state, passing the ints
             // at int offsets 1 and 4 of the native block.
-            return new OCViewEnumerator(global::Module1.amr((global::NativeViewTarget*) pConstIterImpl), 
+            return new OCViewEnumerator(global::Module1.GetViewTargetObject((gtl.NativeViewTarget*) pConstIterImpl), 
                                         *(((int*) pConstIterImpl+1)), 
                                         *(((int*) pConstIterImpl+4)));
             }
@@ -1260,7 +1337,7 @@ namespace Ixtador
             pConstIterImpl = global::Module1.GetViewEnumeratorPointer(ref this.memImpl_);
             // Builds the same enumerator as the object overload. It serves string enumeration of
             // member names.
-            return new OCViewEnumerator(global::Module1.amr((global::NativeViewTarget*) pConstIterImpl), 
+            return new OCViewEnumerator(global::Module1.GetViewTargetObject((gtl.NativeViewTarget*) pConstIterImpl), 
                                         *(((int*) pConstIterImpl+1)), 
                                         *(((int*) pConstIterImpl+4)));            
         }
@@ -1279,7 +1356,7 @@ namespace Ixtador
         {   
             global::f.OCViewEnumeratorImpl* pConstIterImpl;
             pConstIterImpl = global::Module1.GetViewEnumeratorPointer(ref this.memImpl_);
-            return new OCViewEnumerator(global::Module1.amr((global::NativeViewTarget*) pConstIterImpl), 
+            return new OCViewEnumerator(global::Module1.GetViewTargetObject((gtl.NativeViewTarget*) pConstIterImpl), 
                                         *(((int*) pConstIterImpl+1)), 
                                         *(((int*) pConstIterImpl+4)));
         }
@@ -1358,7 +1435,7 @@ namespace ixtador.mngsrv.impl
         /// </summary>
         public static unsafe Ixtador.ResultType Type()
         {
-            return Module1.aew(Module1.abn(Module1.ams()));
+            return Module1.aew(Module1.GetFirstGid(Module1.GetSchemaScopedAccess()));
         }
 
         private ResultContext()
@@ -1371,6 +1448,9 @@ namespace ixtador.mngsrv.impl
     {
         public ShallowContext()
         {}
+        public virtual double GetParam(uint param) { throw new System.NotSupportedException("[tables]"); }
+        public virtual double GetPrevStepParam(uint param) { throw new System.NotSupportedException("[tables]"); }
+        public virtual void SetParam(uint param, double value) { throw new System.NotSupportedException("[tables]"); }
     }
 }
 
@@ -1485,11 +1565,11 @@ namespace ixtador.mngsrv.impl
         {
             get
             {
-                global::NativeContainerObject* pIOC;
+                oc.NativeContainerObject* pIOC;
                 global::ixtador.document.ISafeAccess* pSafeAccess;
                 pIOC = Module1.GetIocPointer(ref this.mem_);
                 pSafeAccess  = Module1.GetSafeAccessPointer(ref this.memSafeAccess_);
-                return new OCViewCollection(pIOC, Module1.alk(), pSafeAccess);
+                return new OCViewCollection(pIOC, Module1.GetNativeState(), pSafeAccess);
             }
         }
 
@@ -1498,11 +1578,11 @@ namespace ixtador.mngsrv.impl
         /// </summary>
         public sealed override unsafe System.Collections.Generic.IEnumerable<string> GetDynamicMemberNames()
         {   
-            global::NativeContainerObject* pIOC;
+            oc.NativeContainerObject* pIOC;
             global::ixtador.document.ISafeAccess* pSafeAccess;
             pIOC = Module1.GetIocPointer(ref this.mem_);
             pSafeAccess =  Module1.GetSafeAccessPointer(ref this.memSafeAccess_);
-            return new OCViewCollection(pIOC, Module1.alk(), pSafeAccess);
+            return new OCViewCollection(pIOC, Module1.GetNativeState(), pSafeAccess);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

@@ -1,0 +1,174 @@
+// The native types that the decompiled code names. Most are opaque: the code only passes pointers
+// to them. A layout is given only where the code reads one.
+using System.Runtime.InteropServices;
+
+/// <summary>A quantity id as the native code passes it: a 4-byte enum.</summary>
+internal enum DataParamType : uint { }
+/// <summary>A native object id: one uint.</summary>
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct GID { }
+/// <summary>A container id and an object id.</summary>
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct GGID { }
+internal struct FnImpl { }
+internal struct IApp { }
+internal struct GSContainerManager { }
+internal struct IGSContainerTransaction { }
+internal struct _EXCEPTION_POINTERS { }
+internal struct _s__ThrowInfo { }
+internal struct __std_exception_data { }
+internal struct __std_type_info_data { }
+internal struct __type_info_node { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _GUID { }
+// Slots that hold a GCHandle to a managed object.
+internal struct ba { }
+internal struct bb { }
+internal struct bc { }
+internal struct bd { }
+internal struct be { }
+internal struct bf { }
+internal struct bg { }
+internal struct bh { }
+internal struct ex { }
+internal enum __scrt_native_startup_state { uninitialized, initializing, initialized }
+
+namespace a { internal struct ea { } internal struct eh { } }
+namespace b
+{
+    internal struct LanguageSupport { }
+    internal enum Progress { NotStarted, Started, Finished }
+    internal class ModuleLoadException : System.Exception
+    {
+        public ModuleLoadException(string message) : base(message) { }
+        public ModuleLoadException(string message, System.Exception innerException) : base(message, innerException) { }
+    }
+    internal class ModuleLoadExceptionHandlerException : ModuleLoadException
+    {
+        public ModuleLoadExceptionHandlerException(string message, System.Exception innerException, System.Exception nestedException) : base(message, innerException) { }
+    }
+    /// <summary>Runs the module's unload handlers when the process exits.</summary>
+    internal class ModuleUninitializer
+    {
+        internal static readonly ModuleUninitializer _ModuleUninitializer = new ModuleUninitializer();
+        internal void AddHandler(System.EventHandler handler)
+        {
+            System.AppDomain.CurrentDomain.ProcessExit += handler;
+        }
+    }
+    internal class ThisModule { }
+}
+namespace datatable { internal struct IParamEvaluator { } }
+namespace f
+{
+    internal struct OCViewEnumeratorImpl { }
+    namespace g.__l2 { internal struct em { } }
+    namespace h.__l2 { internal struct en { } }
+    namespace k.__l2 { internal struct eq { } }
+    namespace l.__l2 { internal struct eo { } }
+    namespace p.__l2 { internal struct ep { } }
+}
+namespace gtl
+{
+    internal struct status { }
+    internal struct NativeViewTarget { }
+    internal struct at { }
+    internal struct au { }
+    internal struct bk { }
+    internal struct dk { }
+    internal struct du { }
+    internal struct handle_ref_counter { }
+    internal struct not_copyable { }
+}
+namespace ixtador
+{
+    internal struct AnalysisContext { }
+    internal struct ScopedAnalysisContext { }
+    namespace document { internal struct ISafeAccess { } internal struct ScopedSafeAccess { } }
+    namespace label { internal struct LookupInfo { } }
+    namespace version { internal struct ay { } }
+    namespace mngsrv.impl
+    {
+        /// <summary>Rows (int), columns (int), a pointer to the elements, then the elements.</summary>
+        internal struct MatrixData { }
+        namespace q.__l2 { internal struct ej { } }
+    }
+    namespace external
+    {
+        internal struct Argument { }
+        internal struct Method { }
+        internal struct Type { }
+        internal struct MethodArguments { }
+        internal struct Object { }
+        internal struct Signature { }
+        internal struct ScopedManagedFPUExceptionDisable { }
+        internal enum TypeID { None, Void, Double, UnsignedInt, Int, String, Matrix, Stresses }
+        namespace impl
+        {
+            internal struct CalculateMatrixImpl { }
+            internal struct DelegateFunctorImpl { }
+            internal struct UpdateStressesImpl { }
+            internal struct TypeImpl { }
+            internal struct ObjectImpl { }
+            internal struct IMethodArgumentsImpl { }
+            internal struct IMethodImpl { }
+            internal struct IObjectImpl { }
+        }
+    }
+}
+namespace lic.kind { internal struct Type { } }
+namespace oc { internal struct NativeContainerObject { } }
+namespace oc.view.impl { internal struct OCFwrdViewIterator { } }
+namespace solve { /// <summary>x, y, z, xyShear and voidRatio: five doubles.</summary>
+    [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct Stresses { } }
+namespace str.invariant.ab.__l2 { internal struct IsNotWSpacePred { } }
+namespace sys.thread.affinity { internal struct ScopedDeclareThreadSafe { } }
+namespace tablecontext
+{
+    /// <summary>The table (result type) id, then the instance id.</summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ScopedAccess { }
+}
+namespace std
+{
+    /// <summary>A wide string: buffer or pointer at 0, size at 16, capacity at 20.</summary>
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ar { }
+    internal struct av { }
+    internal struct ap { }
+    internal struct bq { }
+    internal struct aw { }
+    internal struct bp { }
+    internal struct ax { }
+    internal struct bi { }
+    internal struct bj { }
+    internal struct cq { }
+    internal struct db { }
+    internal struct dv { }
+    internal struct dw { }
+    internal struct dy { }
+    internal struct bm { }
+    internal struct ek { }
+    internal struct er { }
+    internal struct es { }
+    internal struct et { }
+    internal struct eu { }
+    internal struct ev { }
+    internal struct br { internal struct _Bxty { } }
+    internal struct ck { internal struct _Bxty { } }
+    internal struct cj { }
+    internal struct cr { }
+    internal struct cx { }
+    internal struct da { }
+    internal struct dc { }
+    internal struct dh { }
+    internal struct di { }
+    internal struct dj { }
+    internal struct dl { }
+    internal struct dm { }
+    internal struct dn { }
+    internal struct dr { }
+    internal struct ds { }
+    internal struct dt { }
+    internal struct dx { }
+    internal struct dz { }
+    internal struct ec { }
+    internal struct ef { }
+    internal struct ew { }
+    internal struct NativeHandleTarget { }
+}
