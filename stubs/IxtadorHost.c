@@ -72,3 +72,21 @@ void MxM(double *dst, const double *a, const double *b, int rows, int cols, int 
             dst[i * cols2 + k] = sum;
         }
 }
+
+/*
+ * The solver's current table context: the table (result type) id, then the instance id. No
+ * solver runs here, so it holds no valid ids: all bits set is the id the implementation's
+ * IsGidValid rejects.
+ */
+struct ScopedAccess
+{
+    unsigned int table;
+    unsigned int instance;
+};
+
+static struct ScopedAccess noSolverContext = { 0xFFFFFFFFu, 0xFFFFFFFFu };
+
+struct ScopedAccess *GetTableScopedAccess(void)
+{
+    return &noSolverContext;
+}

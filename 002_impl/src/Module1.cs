@@ -300,59 +300,105 @@ internal partial class Module1 {
     internal static extern unsafe std.av* AssignNarrowString(std.av* p0, std.ar* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern DataParamType as_DataParamType(uint p0);
+    internal static DataParamType as_DataParamType(uint p0) {
+        return (DataParamType)p0;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.NativeHandleTarget* CreateParamVector(uint p0);
+    internal static unsafe std.NativeHandleTarget* CreateParamVector(uint p0) {
+        System.Runtime.InteropServices.GCHandle vector = System.Runtime.InteropServices.GCHandle.Alloc(new DataParamType[p0]);
+        return (std.NativeHandleTarget*)System.Runtime.InteropServices.GCHandle.ToIntPtr(vector);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void SetParamAt(std.NativeHandleTarget* p0, uint p1, DataParamType p2);
+    internal static unsafe void SetParamAt(std.NativeHandleTarget* p0, uint p1, DataParamType p2) {
+        GetParamVector(p0)[p1] = p2;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void DestroyParamVector(std.NativeHandleTarget* p0);
+    internal static unsafe void DestroyParamVector(std.NativeHandleTarget* p0) {
+        System.Runtime.InteropServices.GCHandle.FromIntPtr((nint)p0).Free();
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static extern unsafe bool IsValidDouble(double* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void InitializeTables();
+    internal static void InitializeTables() {
+        ReleaseTables();
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void SelectTable(uint p0, int p1);
+    internal static unsafe void SelectTable(uint p0, int p1) {
+        *(uint*)GetFirstGid(SelectedScope) = p0;
+        *(int*)GetSecondGid(SelectedScope) = p1;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void* GetTable(uint p0);
+    internal static unsafe void* GetTable(uint p0) {
+        nint table;
+        Tables.TryGetValue(p0, out table);
+        return (void*)table;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void RegisterTable(uint p0, void* p1);
+    internal static unsafe void RegisterTable(uint p0, void* p1) {
+        datatable.ParamEvaluator.Of(p1).KeepAsPreviousStep();
+        Tables[p0] = (nint)p1;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void ReleaseTables();
+    internal static unsafe void ReleaseTables() {
+        Tables.Clear();
+        MissingGID(GetFirstGid(SelectedScope));
+        MissingGID(GetSecondGid(SelectedScope));
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe double InterpolateParam(void* p0, double p1, double p2, DataParamType p3);
+    internal static unsafe double InterpolateParam(void* p0, double p1, double p2, DataParamType p3) {
+        return datatable.ParamEvaluator.Of(p0).Interpolate(p1, p2, p3);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ReleaseEvaluator(void* p0);
+    internal static unsafe void ReleaseEvaluator(void* p0) {
+        foreach (System.Collections.Generic.KeyValuePair<uint, nint> table in new System.Collections.Generic.Dictionary<uint, nint>(Tables)) {
+            if (table.Value == (nint)p0) {
+                Tables.Remove(table.Key);
+            }
+        }
+        System.Runtime.InteropServices.GCHandle.FromIntPtr((nint)p0).Free();
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe double GetParamValue(void* p0, uint p1, DataParamType p2);
+    internal static unsafe double GetParamValue(void* p0, uint p1, DataParamType p2) {
+        return datatable.ParamEvaluator.Of(p0).Get(p1, p2, false);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* FindEvaluator(std.ar* p0, uint p1, uint p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void SetParamValue(void* p0, uint p1, DataParamType p2, double p3);
+    internal static unsafe void SetParamValue(void* p0, uint p1, DataParamType p2, double p3) {
+        datatable.ParamEvaluator.Of(p0).SetRow(p1, p2, p3);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void* CreateEvaluator(DataParamType p0, std.NativeHandleTarget* p1, uint p2);
+    internal static unsafe void* CreateEvaluator(DataParamType p0, std.NativeHandleTarget* p1, uint p2) {
+        datatable.ParamEvaluator evaluator = new datatable.ParamEvaluator(p0, GetParamVector(p1), p2);
+        return (void*)System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(evaluator));
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern uint as_unsigned(int p0);
+    internal static uint as_unsigned(int p0) {
+        return (uint)p0;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe GID* MissingGID(GID* p0);
+    internal static unsafe GID* MissingGID(GID* p0) {
+        *(uint*)p0 = uint.MaxValue;
+        return p0;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe std.dn* RunStringDestroyer(std.dn* p0);
@@ -409,7 +455,9 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static extern unsafe bool IsGidValid(GID* p0);
+    internal static unsafe bool IsGidValid(GID* p0) {
+        return *(uint*)p0 != uint.MaxValue;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* GetParamRange(uint p0, DataParamType p1);
@@ -598,7 +646,9 @@ internal partial class Module1 {
     internal static extern unsafe oc.NativeContainerObject* GetViewTargetObject(gtl.NativeViewTarget* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe tablecontext.ScopedAccess* GetSchemaScopedAccess();
+    internal static unsafe tablecontext.ScopedAccess* GetSchemaScopedAccess() {
+        return SelectedScope;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe uint* GetUIntAt(std.ew* p0, uint p1);
@@ -1783,6 +1833,43 @@ internal partial class Module1 {
     }
     internal static unsafe GID* GetSecondGid(tablecontext.ScopedAccess* self) {
         return (GID*)((nint)self + 4);
+    }
+    /// <summary>
+    /// The tables that Testing.AssociateTable registered, by table id.
+    /// </summary>
+    internal static readonly System.Collections.Generic.Dictionary<uint, nint> Tables = new System.Collections.Generic.Dictionary<uint, nint>();
+    /// <summary>
+    /// The table and the instance that SelectTable selected last; invalid ids before any selection.
+    /// </summary>
+    internal static readonly unsafe tablecontext.ScopedAccess* SelectedScope = NewScopedAccess();
+    internal static unsafe tablecontext.ScopedAccess* NewScopedAccess() {
+        tablecontext.ScopedAccess* scope = (tablecontext.ScopedAccess*)System.Runtime.InteropServices.NativeMemory.Alloc(8u);
+        MissingGID(GetFirstGid(scope));
+        MissingGID(GetSecondGid(scope));
+        return scope;
+    }
+    internal static unsafe DataParamType[] GetParamVector(std.NativeHandleTarget* vector) {
+        return (DataParamType[])System.Runtime.InteropServices.GCHandle.FromIntPtr((nint)vector).Target;
+    }
+    /// <summary>
+    /// The evaluator registered under a table id, for a context's reads and writes.
+    /// </summary>
+    internal static unsafe datatable.ParamEvaluator GetContextTable(uint tableId) {
+        void* table = GetTable(tableId);
+        if (table == null) {
+            throw new System.InvalidOperationException("No table is associated with table id " + tableId);
+        }
+        return datatable.ParamEvaluator.Of(table);
+    }
+    /// <summary>
+    /// A parameter of an instance, in the current step or the one before. The eCommon...Num
+    /// parameters answer the instance id itself.
+    /// </summary>
+    internal static double GetContextParam(uint tableId, uint id, uint param, bool previousStep) {
+        if (param == Ixtador.DataParamType.eCommonNodeNum.ID || param == Ixtador.DataParamType.eCommonGaussPointNum.ID || param == Ixtador.DataParamType.eCommonElemNum.ID || param == Ixtador.DataParamType.eCommonElemNodeNum.ID) {
+            return id;
+        }
+        return GetContextTable(tableId).Get(id, as_DataParamType(param), previousStep);
     }
     internal static unsafe FnImpl* GetFnImplPointer(ref System.IntPtr mem) {
         return (FnImpl*)mem.ToPointer();

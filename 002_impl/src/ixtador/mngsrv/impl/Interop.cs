@@ -685,9 +685,13 @@ namespace ixtador.mngsrv.impl
 
         }
 
-        public double Get(uint id, uint param)
+        /// <summary>
+        /// The value of param in the row whose key parameter is id. An unknown id or parameter
+        /// throws ArgumentOutOfRangeException.
+        /// </summary>
+        public unsafe double Get(uint id, uint param)
         {
-            throw new System.NotSupportedException("[tables]");
+            return Module1.GetParamValue(Module1.GetPointerFromIntPtr(mem_), id, Module1.as_DataParamType(param));
         }
 
         public static Ixtador.Impl.IDataTable Load(string analysisName, uint tableId, int step)
@@ -972,9 +976,20 @@ namespace ixtador.mngsrv.impl
             return (uint)resultValue;
         }
 
-        public virtual double GetParam(uint param) { throw new System.NotSupportedException("[tables]"); }
-        public virtual double GetPrevStepParam(uint param) { throw new System.NotSupportedException("[tables]"); }
-        public virtual void SetParam(uint param, double value) { throw new System.NotSupportedException("[tables]"); }
+        public virtual double GetParam(uint param)
+        {
+            return Module1.GetContextParam(ResultContextType_(), ResultContextId_(), param, false);
+        }
+
+        public virtual double GetPrevStepParam(uint param)
+        {
+            return Module1.GetContextParam(ResultContextType_(), ResultContextId_(), param, true);
+        }
+
+        public virtual void SetParam(uint param, double value)
+        {
+            Module1.GetContextTable(ResultContextType_()).Set(ResultContextId_(), Module1.as_DataParamType(param), value);
+        }
 
     }
 
@@ -1448,9 +1463,25 @@ namespace ixtador.mngsrv.impl
     {
         public ShallowContext()
         {}
-        public virtual double GetParam(uint param) { throw new System.NotSupportedException("[tables]"); }
-        public virtual double GetPrevStepParam(uint param) { throw new System.NotSupportedException("[tables]"); }
-        public virtual void SetParam(uint param, double value) { throw new System.NotSupportedException("[tables]"); }
+        // The instance that Testing.SetFunctionInstance selected last.
+
+        public virtual unsafe double GetParam(uint param)
+        {
+            global::tablecontext.ScopedAccess* lAccess = Module1.GetSchemaScopedAccess();
+            return Module1.GetContextParam(*(uint*)Module1.GetFirstGid(lAccess), *(uint*)Module1.GetSecondGid(lAccess), param, false);
+        }
+
+        public virtual unsafe double GetPrevStepParam(uint param)
+        {
+            global::tablecontext.ScopedAccess* lAccess = Module1.GetSchemaScopedAccess();
+            return Module1.GetContextParam(*(uint*)Module1.GetFirstGid(lAccess), *(uint*)Module1.GetSecondGid(lAccess), param, true);
+        }
+
+        public virtual unsafe void SetParam(uint param, double value)
+        {
+            global::tablecontext.ScopedAccess* lAccess = Module1.GetSchemaScopedAccess();
+            Module1.GetContextTable(*(uint*)Module1.GetFirstGid(lAccess)).Set(*(uint*)Module1.GetSecondGid(lAccess), Module1.as_DataParamType(param), value);
+        }
     }
 }
 
