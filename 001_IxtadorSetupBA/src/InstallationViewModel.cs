@@ -360,9 +360,8 @@ namespace Ixtador.Setup.BA
 
         private void DetectComplete(object sender, DetectCompleteEventArgs e)
         {   // Detection finished. Parse any additional command line arguments that may have been passed to setup in the command line
-            // The command line is parsed before InitializeSetup. InitializeSetup sets InstallDir
-            // again, so an InstallFolder= argument only stays in effect when no branch here calls
-            // InitializeSetup.
+            // InitializeSetup sets InstallDir again and then parses the command line once more,
+            // so an InstallFolder= argument stays in effect in every branch.
             this.ParseCommandLine();
 
             // Check uninstall: interactive mode goes to the trusted storage check, other modes run automatically
@@ -489,6 +488,8 @@ namespace Ixtador.Setup.BA
                     this.InstallDir = this.geoStudioPrevInstallLocation;
                 }
             }
+            // An InstallFolder= argument on the command line wins over the folders chosen above.
+            this.ParseCommandLine();
 
             // Only upgrades trigger the maintenance check. IsBusy keeps a second detect from
             // restarting a running worker.
@@ -1690,6 +1691,12 @@ namespace Ixtador.Setup.BA
         private void HandlePreUninstall()
         {
             this.root.State = InstallationState.TrustedStorageCheck;
+            // Detection starts the check only for /modify and /uninstall, so an installed product
+            // opened from the language page gets it here. A check run or running is not repeated.
+            if (this.tsCheckBW.IsBusy != true && !this.TSCheckCompleted)
+            {
+                this.tsCheckBW.RunWorkerAsync();
+            }
         }
 
         public ICommand TryAgainCommand
