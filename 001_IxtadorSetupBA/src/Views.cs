@@ -40,12 +40,15 @@ namespace Ixtador.Setup.BA
             this.CloseButton.GetBindingExpression(ContentControl.ContentProperty).UpdateTarget();
             this.CloseButton.GetBindingExpression(FrameworkElement.ToolTipProperty).UpdateTarget();
 
-            // A new page for each state, so that its bindings read the values of that state.
+            // A new page for each state but the first, so that its bindings read the values of that
+            // state.
             UIElement page;
             switch (this.root.State)
             {
                 case InstallationState.LanguageSelection:
+                    // The same view stays; its welcome text is read again once detection is done.
                     page = IxtadorBA.LanguageSelectionView;
+                    IxtadorBA.LanguageSelectionView.Welcome.GetBindingExpression(TextBlock.TextProperty).UpdateTarget();
                     break;
                 case InstallationState.DetectedAbsent:
                     page = new InstallView(false);
