@@ -12,6 +12,7 @@ namespace Ixtador.Setup.BA
     {
         private InstallationState state;
         private ICommand closeCommand;
+        private bool engineApplying;
 
         public RootViewModel()
         {
@@ -21,6 +22,10 @@ namespace Ixtador.Setup.BA
             IxtadorBA.Model.Bootstrapper.ExecuteProgress += this.CancelIfRequested;
             IxtadorBA.Model.Bootstrapper.ExecuteMsiMessage += this.CancelIfRequested;
             IxtadorBA.Model.Bootstrapper.Progress += this.CancelIfRequested;
+            // Subscribed before InstallationViewModel, so that engineApplying is already false
+            // when its ApplyComplete closes the window in a passive run.
+            IxtadorBA.Model.Bootstrapper.PlanComplete += (sender, e) => { this.engineApplying = true; };
+            IxtadorBA.Model.Bootstrapper.ApplyComplete += (sender, e) => { this.engineApplying = false; };
 
             // Created before detection starts, so that its handlers see DetectBegin.
             this.InstallationViewModel = new InstallationViewModel(this);
@@ -73,13 +78,11 @@ namespace Ixtador.Setup.BA
 
         /// <summary>
         /// Asks the engine to stop when the window is closed while applying. Returns true if
-        /// the window must stay open until the engine has stopped. Only a full UI run is
-        /// cancelled so: a passive run closes the window itself at ApplyComplete, possibly
-        /// before the state has left Applying.
+        /// the window must stay open until the engine has stopped.
         /// </summary>
         public bool CancelApply()
         {
-            if (this.State == InstallationState.Applying && Display.Full == IxtadorBA.Model.Command.Display)
+            if (this.State == InstallationState.Applying && this.engineApplying)
             {
                 this.Canceled = true;
                 return true;
