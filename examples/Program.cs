@@ -29,5 +29,12 @@ class Program
             context.GetParam(DataParamType.eWaterTotalHead), context.GetParam(DataParamType.eXCoord), context.GetParam(DataParamType.eYCoord));
         Console.WriteLine("total head at (1, 1): {0}", Mesh.ComputeNodalValueAtXY(nodes, 1, 1, DataParamType.eWaterTotalHead));
         Testing.Cleanup();
+
+        // The open project (IXTADOR_PROJECT names it).
+        Console.WriteLine("Title: {0}", Document.Get("Title"));
+        using (IFn2D conductivity = Document.GetFunction2D("Conductivity"))
+        {
+            Console.WriteLine("Conductivity at 15: {0}", conductivity.Calculate(15));
+        }
     }
 }

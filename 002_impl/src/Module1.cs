@@ -128,7 +128,17 @@ internal partial class Module1 {
     internal static extern unsafe gtl.at* ConstructSharedHandle(gtl.at* p0, ixtador.external.Method* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe char* GetStringBuffer(std.ar* p0, uint p1);
+    internal static unsafe char* GetStringBuffer(std.ar* p0, uint p1) {
+        if (p1 > (uint)(*(int*)((nint)p0 + 20))) {
+            DestroyNotNull((std.cr*)p0);
+            *(nint*)p0 = (nint)@new((p1 + 1u) * 2u);
+            *(int*)((nint)p0 + 20) = (int)p1;
+        }
+        *(int*)((nint)p0 + 16) = (int)p1;
+        char* e = GetStringData(p0);
+        e[p1] = '\0';
+        return e;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe gtl.status* ConstructStatusFromString(gtl.status* p0, std.ar* p1);
@@ -177,7 +187,10 @@ internal partial class Module1 {
     internal static extern unsafe void DestroyLookupInfo(ixtador.label.LookupInfo* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ar* ConstructString(std.ar* p0);
+    internal static unsafe std.ar* ConstructString(std.ar* p0) {
+        InitializeEmptyString(p0);
+        return p0;
+    }
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -212,14 +225,19 @@ internal partial class Module1 {
     internal static extern uint DisableFpuExceptions();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* ConstructStatus(gtl.status* p0);
+    internal static unsafe gtl.status* ConstructStatus(gtl.status* p0) {
+        *(int*)p0 = 0;
+        return p0;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe gtl.status* MoveStatus(gtl.status* p0, gtl.status* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static extern unsafe bool IsStatusOk(gtl.status* p0);
+    internal static unsafe bool IsStatusOk(gtl.status* p0) {
+        return *(int*)p0 == 0;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe gtl.handle_ref_counter* GetRefCounterHandle(gtl.handle_ref_counter* p0);
@@ -273,16 +291,25 @@ internal partial class Module1 {
     internal static extern unsafe gtl.status* ConstructStatus(gtl.status* p0, gtl.status* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void* @new(uint p0);
+    internal static unsafe void* @new(uint p0) {
+        return System.Runtime.InteropServices.NativeMemory.Alloc(p0);
+    }
     [System.Runtime.InteropServices.DllImport("libc", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _invalid_parameter_noinfo_noreturn();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* p0, uint p1);
+    internal static unsafe void delete(void* p0, uint p1) {
+        System.Runtime.InteropServices.NativeMemory.Free(p0);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void DestroyNotNull(std.cr* p0);
+    internal static unsafe void DestroyNotNull(std.cr* p0) {
+        if (8u <= (uint)(*(int*)((nint)p0 + 20))) {
+            delete((void*)(*(nint*)p0), (uint)(*(int*)((nint)p0 + 20) + 1) * 2u);
+        }
+        InitializeEmptyString((std.ar*)p0);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void DestroyViewTarget(gtl.NativeViewTarget* p0);
@@ -294,7 +321,10 @@ internal partial class Module1 {
     internal static extern void IxtadorVars_InitializeGlobals();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe GID* ConstructGid(GID* p0, uint p1);
+    internal static unsafe GID* ConstructGid(GID* p0, uint p1) {
+        *(uint*)p0 = p1;
+        return p0;
+    }
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe std.av* AssignNarrowString(std.av* p0, std.ar* p1);
@@ -376,7 +406,28 @@ internal partial class Module1 {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void* FindEvaluator(std.ar* p0, uint p1, uint p2);
+    internal static unsafe void* FindEvaluator(std.ar* p0, uint p1, uint p2) {
+        ixtador.AnalysisContext* context = GetOpenAnalysis();
+        for (int t = 0; t < context->tableCount; t = t + 1) {
+            ixtador.ResultTable* table = &context->tables[t];
+            if (table->table == p1 && table->step == p2 && as_String(table->analysis) == as_String(p0)) {
+                std.NativeHandleTarget* @params = CreateParamVector((uint)table->columnCount);
+                for (uint c = 0u; c < (uint)table->columnCount; c = c + 1u) {
+                    SetParamAt(@params, c, as_DataParamType(new Ixtador.DataParamType(as_String(table->columns[c])).ID));
+                }
+                DataParamType[] columns = GetParamVector(@params);
+                void* evaluator = CreateEvaluator(columns[0], @params, (uint)table->rowCount);
+                for (int r = 0; r < table->rowCount; r = r + 1) {
+                    for (int c = 0; c < table->columnCount; c = c + 1) {
+                        SetParamValue(evaluator, (uint)(r + 1), columns[c], table->values[r * table->columnCount + c]);
+                    }
+                }
+                DestroyParamVector(@params);
+                return evaluator;
+            }
+        }
+        return null;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe void SetParamValue(void* p0, uint p1, DataParamType p2, double p3) {
@@ -420,13 +471,15 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static extern unsafe bool IsFunctionValid(FnImpl* p0);
+    internal static unsafe bool IsFunctionValid(FnImpl* p0) {
+        return p0 != null;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe gtl.status* ConvertStatus(gtl.status* p0, a.eh* p1);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* InvokeFunction(FnImpl* p0, gtl.status* p1);
+    internal static extern unsafe gtl.status* InvokeFunction(FnImpl* p0, gtl.status* p1, double p2, double* p3);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe tablecontext.ScopedAccess* GetTableScopedAccess();
@@ -517,28 +570,47 @@ internal partial class Module1 {
     internal static extern unsafe void* malloc(nuint p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* GetGid(gtl.status* p0, oc.NativeContainerObject* p1, GID* p2);
+    internal static unsafe gtl.status* GetGid(gtl.status* p0, oc.NativeContainerObject* p1, GID* p2) {
+        return GetGidFromText(p0, as_String(p1->value), p2);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* SetGid(gtl.status* p0, oc.NativeContainerObject* p1, GID* p2);
+    internal static unsafe gtl.status* SetGid(gtl.status* p0, oc.NativeContainerObject* p1, GID* p2) {
+        SetValueText(p1, as_Object(p2).ToString());
+        return ConstructStatus(p0);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* GetGgid(gtl.status* p0, oc.NativeContainerObject* p1, GGID* p2);
+    internal static unsafe gtl.status* GetGgid(gtl.status* p0, oc.NativeContainerObject* p1, GGID* p2) {
+        string[] ids = (as_String(p1->value) ?? "").Split('-');
+        GID container;
+        GID obj;
+        bool ok = ids.Length == 2 && IsStatusOk(GetGidFromText(p0, ids[0], &container)) && IsStatusOk(GetGidFromText(p0, ids[1], &obj));
+        ConstructGgid(p2, &container, &obj);
+        return SetStatus(p0, ok);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* SetGgid(gtl.status* p0, oc.NativeContainerObject* p1, GGID* p2);
+    internal static unsafe gtl.status* SetGgid(gtl.status* p0, oc.NativeContainerObject* p1, GGID* p2) {
+        SetValueText(p1, as_Object(p2).ToString());
+        return ConstructStatus(p0);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ixtador.document.ScopedSafeAccess* ConstructScopedSafeAccess(ixtador.document.ScopedSafeAccess* p0, ixtador.document.ISafeAccess* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ar* GetObjectName(std.ar* p0, oc.NativeContainerObject* p1, ixtador.document.ISafeAccess* p2);
+    internal static unsafe std.ar* GetObjectName(std.ar* p0, oc.NativeContainerObject* p1, ixtador.document.ISafeAccess* p2) {
+        return ToNativeString(p0, as_String(p1->name));
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void DestroyWriteSessionGuard(ixtador.mngsrv.impl.q.__l2.ej* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern int GetNativeState();
+    internal static int GetNativeState() {
+        return 0;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void ApplyUnlockPolicy(gtl.dk* p0);
@@ -551,13 +623,20 @@ internal partial class Module1 {
     internal static extern unsafe bool IsGgidValid(GGID* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* GetLongValue(gtl.status* p0, oc.NativeContainerObject* p1, long* p2);
+    internal static unsafe gtl.status* GetLongValue(gtl.status* p0, oc.NativeContainerObject* p1, long* p2) {
+        return SetStatus(p0, long.TryParse(as_String(p1->value), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out *p2));
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* GetIntValue(gtl.status* p0, oc.NativeContainerObject* p1, int* p2);
+    internal static unsafe gtl.status* GetIntValue(gtl.status* p0, oc.NativeContainerObject* p1, int* p2) {
+        return SetStatus(p0, int.TryParse(as_String(p1->value), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out *p2));
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* SetIntValue(gtl.status* p0, oc.NativeContainerObject* p1, int* p2);
+    internal static unsafe gtl.status* SetIntValue(gtl.status* p0, oc.NativeContainerObject* p1, int* p2) {
+        SetValueText(p1, (*p2).ToString(System.Globalization.CultureInfo.InvariantCulture));
+        return ConstructStatus(p0);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe IGSContainerTransaction* GetContainerTransaction(gtl.du* p0);
@@ -566,22 +645,38 @@ internal partial class Module1 {
     internal static extern unsafe void DestroyTransactionHolder(gtl.du* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* GetBoolValue(gtl.status* p0, oc.NativeContainerObject* p1, bool* p2);
+    internal static unsafe gtl.status* GetBoolValue(gtl.status* p0, oc.NativeContainerObject* p1, bool* p2) {
+        return SetStatus(p0, bool.TryParse(as_String(p1->value), out *p2));
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* SetBoolValue(gtl.status* p0, oc.NativeContainerObject* p1, bool* p2);
+    internal static unsafe gtl.status* SetBoolValue(gtl.status* p0, oc.NativeContainerObject* p1, bool* p2) {
+        SetValueText(p1, *p2 ? "true" : "false");
+        return ConstructStatus(p0);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* GetDoubleValue(gtl.status* p0, oc.NativeContainerObject* p1, double* p2);
+    internal static unsafe gtl.status* GetDoubleValue(gtl.status* p0, oc.NativeContainerObject* p1, double* p2) {
+        return SetStatus(p0, double.TryParse(as_String(p1->value), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out *p2));
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* SetDoubleValue(gtl.status* p0, oc.NativeContainerObject* p1, double* p2);
+    internal static unsafe gtl.status* SetDoubleValue(gtl.status* p0, oc.NativeContainerObject* p1, double* p2) {
+        SetValueText(p1, (*p2).ToString("R", System.Globalization.CultureInfo.InvariantCulture));
+        return ConstructStatus(p0);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* GetStringValue(gtl.status* p0, oc.NativeContainerObject* p1, std.ar* p2);
+    internal static unsafe gtl.status* GetStringValue(gtl.status* p0, oc.NativeContainerObject* p1, std.ar* p2) {
+        ToNativeString(p2, as_String(p1->value) ?? "");
+        return ConstructStatus(p0);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* SetStringValue(gtl.status* p0, oc.NativeContainerObject* p1, std.ar* p2);
+    internal static unsafe gtl.status* SetStringValue(gtl.status* p0, oc.NativeContainerObject* p1, std.ar* p2) {
+        SetValueText(p1, as_String(p2));
+        return ConstructStatus(p0);
+    }
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe GGID* GetReplicatedElement(GGID* p0, gtl.NativeViewTarget* p1);
@@ -590,7 +685,11 @@ internal partial class Module1 {
     internal static extern unsafe gtl.du* BeginContainerTransaction(GSContainerManager* p0, gtl.du* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe GGID* ConstructGgid(GGID* p0, GID* p1, GID* p2);
+    internal static unsafe GGID* ConstructGgid(GGID* p0, GID* p1, GID* p2) {
+        *(GID*)p0 = *p1;
+        *(GID*)((nint)p0 + 4) = *p2;
+        return p0;
+    }
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void DestroyScopedAnalysisContext(ixtador.ScopedAnalysisContext* p0);
@@ -612,38 +711,58 @@ internal partial class Module1 {
     internal static extern unsafe oc.view.impl.OCFwrdViewIterator* ConstructIterator(oc.view.impl.OCFwrdViewIterator* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe f.OCViewEnumeratorImpl* ConstructViewEnumerator(f.OCViewEnumeratorImpl* p0, oc.NativeContainerObject** p1, int p2, ixtador.document.ISafeAccess* p3);
+    internal static unsafe f.OCViewEnumeratorImpl* ConstructViewEnumerator(f.OCViewEnumeratorImpl* p0, oc.NativeContainerObject** p1, int p2, ixtador.document.ISafeAccess* p3) {
+        p0->target = *p1;
+        p0->kind = p2;
+        p0->position = -1;
+        p0->access = p3;
+        ConfigureSafeAccess(p3);
+        return p0;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void RunBuildIteratorFunctor(f.g.__l2.em* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void CheckViewEnumerator(f.OCViewEnumeratorImpl* p0);
+    internal static unsafe void CheckViewEnumerator(f.OCViewEnumeratorImpl* p0) {
+        ReleaseSafeAccess(&p0->access);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void RunClearIteratorFunctor(f.h.__l2.en* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static extern unsafe bool IsViewEnumeratorValid(f.OCViewEnumeratorImpl* p0);
+    internal static unsafe bool IsViewEnumeratorValid(f.OCViewEnumeratorImpl* p0) {
+        if (p0->position < p0->target->childCount) {
+            p0->position = p0->position + 1;
+        }
+        return p0->position < p0->target->childCount;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void RunCleanupFunctor(f.l.__l2.eo* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ResetViewEnumerator(f.OCViewEnumeratorImpl* p0);
+    internal static unsafe void ResetViewEnumerator(f.OCViewEnumeratorImpl* p0) {
+        p0->position = -1;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void RunBuildIteratorFunctorV2(f.p.__l2.ep* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ar* GetViewEnumeratorName(f.OCViewEnumeratorImpl* p0, std.ar* p1);
+    internal static unsafe std.ar* GetViewEnumeratorName(f.OCViewEnumeratorImpl* p0, std.ar* p1) {
+        return GetObjectName(p1, GetViewEnumeratorObject(p0), p0->access);
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void RunIterateFunctor(f.k.__l2.eq* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe oc.NativeContainerObject* GetViewTargetObject(gtl.NativeViewTarget* p0);
+    internal static unsafe oc.NativeContainerObject* GetViewTargetObject(gtl.NativeViewTarget* p0) {
+        return p0->target;
+    }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe tablecontext.ScopedAccess* GetSchemaScopedAccess() {
@@ -1483,7 +1602,7 @@ internal partial class Module1 {
             i = 1;
         }
         if ((byte)i != 0) {
-            e = (char*)(*(int*)self);
+            e = (char*)(*(nint*)self);
         }
         return e;
     }
@@ -1988,6 +2107,64 @@ internal partial class Module1 {
     }
     internal static unsafe ixtador.document.ISafeAccess* GetSafeAccessPointer(ref System.IntPtr mem) {
         return (ixtador.document.ISafeAccess*)mem.ToPointer();
+    }
+    /// <summary>
+    /// The project that the host has open.
+    /// </summary>
+    internal static unsafe ixtador.AnalysisContext* GetOpenAnalysis() {
+        ixtador.AnalysisContext* context = GetAnalysisContext();
+        if (context == null) {
+            throw new System.InvalidOperationException("No analysis project is open");
+        }
+        return context;
+    }
+    internal static unsafe string as_String(sbyte* value) {
+        return System.Runtime.InteropServices.Marshal.PtrToStringUTF8((nint)value);
+    }
+    internal static unsafe std.ar* ToNativeString(std.ar* self, string value) {
+        char* e = GetStringBuffer(self, (uint)value.Length);
+        for (int i = 0; i < value.Length; i = i + 1) {
+            e[i] = value[i];
+        }
+        return self;
+    }
+    /// <summary>
+    /// The string's value, after which the native string is destroyed.
+    /// </summary>
+    internal static unsafe string TakeString(std.ar* value) {
+        string d = as_String(value);
+        DestroyNotNull((std.cr*)value);
+        return d;
+    }
+    /// <summary>
+    /// Replaces an object's value text; the host allocates it with the C runtime.
+    /// </summary>
+    internal static unsafe void SetValueText(oc.NativeContainerObject* self, string text) {
+        byte[] e = System.Text.Encoding.UTF8.GetBytes(text);
+        sbyte* i = (sbyte*)malloc((nuint)e.Length + 1u);
+        System.Runtime.InteropServices.Marshal.Copy(e, 0, (nint)i, e.Length);
+        i[e.Length] = 0;
+        free(self->value);
+        self->value = i;
+    }
+    internal static unsafe gtl.status* SetStatus(gtl.status* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool ok) {
+        *(int*)self = ok ? 0 : 1;
+        return self;
+    }
+    internal static unsafe gtl.status* GetGidFromText(gtl.status* self, string text, GID* gid) {
+        uint e;
+        bool ok = uint.TryParse(text, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out e);
+        ConstructGid(gid, e);
+        return SetStatus(self, ok);
+    }
+    /// <summary>
+    /// The child that a view enumerator stands on.
+    /// </summary>
+    internal static unsafe oc.NativeContainerObject* GetViewEnumeratorObject(f.OCViewEnumeratorImpl* self) {
+        if (self->position < 0 || self->position >= self->target->childCount) {
+            throw new System.InvalidOperationException();
+        }
+        return self->target->children[self->position];
     }
     internal static System.ValueType UnboxValue(ref object pSrc) {
         return (System.ValueType)pSrc;

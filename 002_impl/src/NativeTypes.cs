@@ -8,7 +8,8 @@ internal enum DataParamType : uint { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct GID { }
 /// <summary>A container id and an object id.</summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct GGID { }
-internal struct FnImpl { }
+/// <summary>The host's 2-D function: its name and points.</summary>
+internal unsafe struct FnImpl { internal sbyte* name; internal int count; internal double* x; internal double* y; }
 internal struct IApp { }
 internal struct GSContainerManager { }
 internal struct IGSContainerTransaction { }
@@ -58,7 +59,17 @@ namespace b
 namespace datatable { internal struct IParamEvaluator { } }
 namespace f
 {
-    internal struct OCViewEnumeratorImpl { }
+    /// <summary>
+    /// Enumerates the children of an object: the object (the view target) first, then the view
+    /// kind, the position of the current child (-1 before the first) and the document access.
+    /// </summary>
+    internal unsafe struct OCViewEnumeratorImpl
+    {
+        internal oc.NativeContainerObject* target;
+        internal int kind;
+        internal int position;
+        internal ixtador.document.ISafeAccess* access;
+    }
     namespace g.__l2 { internal struct em { } }
     namespace h.__l2 { internal struct en { } }
     namespace k.__l2 { internal struct eq { } }
@@ -67,8 +78,9 @@ namespace f
 }
 namespace gtl
 {
-    internal struct status { }
-    internal struct NativeViewTarget { }
+    /// <summary>0 when all is well.</summary>
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct status { }
+    internal unsafe struct NativeViewTarget { internal oc.NativeContainerObject* target; }
     internal struct at { }
     internal struct au { }
     internal struct bk { }
@@ -79,9 +91,33 @@ namespace gtl
 }
 namespace ixtador
 {
-    internal struct AnalysisContext { }
+    /// <summary>The open project: its document, 2-D functions and result tables.</summary>
+    internal unsafe struct AnalysisContext
+    {
+        internal document.ISafeAccess access;
+        internal int functionCount;
+        internal FnImpl* functions;
+        internal int tableCount;
+        internal ResultTable* tables;
+    }
+    /// <summary>One step of an analysis's result table: the parameter names (the key's first) and the rows.</summary>
+    internal unsafe struct ResultTable
+    {
+        internal sbyte* analysis;
+        internal uint table;
+        internal uint step;
+        internal int columnCount;
+        internal sbyte** columns;
+        internal int rowCount;
+        internal double* values;
+    }
     internal struct ScopedAnalysisContext { }
-    namespace document { internal struct ISafeAccess { } internal struct ScopedSafeAccess { } }
+    namespace document
+    {
+        /// <summary>Access to the document: its root object, and the references held to it.</summary>
+        internal unsafe struct ISafeAccess { internal oc.NativeContainerObject* root; internal int references; }
+        internal struct ScopedSafeAccess { }
+    }
     namespace label { internal struct LookupInfo { } }
     namespace version { internal struct ay { } }
     namespace mngsrv.impl
@@ -114,7 +150,17 @@ namespace ixtador
     }
 }
 namespace lic.kind { internal struct Type { } }
-namespace oc { internal struct NativeContainerObject { } }
+namespace oc
+{
+    /// <summary>A document object: its name and value text (UTF-8), and its children.</summary>
+    internal unsafe struct NativeContainerObject
+    {
+        internal sbyte* name;
+        internal sbyte* value;
+        internal NativeContainerObject** children;
+        internal int childCount;
+    }
+}
 namespace oc.view.impl { internal struct OCFwrdViewIterator { } }
 namespace solve { /// <summary>x, y, z, xyShear and voidRatio: five doubles.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct Stresses { } }

@@ -694,9 +694,21 @@ namespace ixtador.mngsrv.impl
             return Module1.GetParamValue(Module1.GetPointerFromIntPtr(mem_), id, Module1.as_DataParamType(param));
         }
 
-        public static Ixtador.Impl.IDataTable Load(string analysisName, uint tableId, int step)
+        /// <summary>
+        /// A step of an analysis's result table, from the open project. An analysis, table or step
+        /// that the project does not hold throws ArgumentException.
+        /// </summary>
+        public static unsafe Ixtador.Impl.IDataTable Load(string analysisName, uint tableId, int step)
         {
-            throw new System.NotSupportedException("[document]");
+            std.ar name;
+            Module1.ToNativeString(Module1.ConstructString(&name), analysisName);
+            void* evaluator = Module1.FindEvaluator(&name, tableId, (uint)step);
+            Module1.DestroyNotNull((std.cr*)&name);
+            if (evaluator == null)
+                throw new System.ArgumentException("The project holds no table " + tableId + " of analysis '" + analysisName + "' at step " + step);
+            DataTable table = new DataTable();
+            table.mem_ = new System.IntPtr(evaluator);
+            return table;
         }
 
         /// <summary>
@@ -855,11 +867,12 @@ namespace ixtador.mngsrv.impl
         /// <summary>
         /// Reads a tagged document value as a string and disposes the document object before
         /// returning the value.
+        /// An unknown tag gives null.
         /// </summary>
         public static string Get(string tag)
         {
             Ixtador.IOC doc = Document.GetOC(tag);
-            string tagValue = doc.GetValue<string>();
+            string tagValue = doc != null ? doc.GetValue<string>() : null;
             {
                 if (doc != null)
                     ((System.IDisposable)doc).Dispose();
@@ -1232,7 +1245,7 @@ namespace Ixtador
         {this.ReleaseNative();}
 
         /// <summary>
-        /// Tears down the native enumerator and frees its 20-byte block, then zeroes the handle so
+        /// Tears down the native enumerator and frees its 24-byte block, then zeroes the handle so
         /// a second release does nothing.
         /// </summary>
         unsafe void ReleaseNative()
@@ -1244,7 +1257,7 @@ namespace Ixtador
             {
 
                 global::Module1.CheckViewEnumerator(lSelf);
-                global::Module1.delete(lSelf, 20U);
+                global::Module1.delete(lSelf, 24U);
                 nint nullVal;
                 nullVal = new System.IntPtr(0);
                 memImpl_=nullVal;
@@ -1326,7 +1339,7 @@ namespace Ixtador
             if (pConstIterImpl!=null)
             {
                 global::Module1.CheckViewEnumerator(pConstIterImpl);
-                global::Module1.delete(pConstIterImpl, 20U);
+                global::Module1.delete(pConstIterImpl, 24U);
                 nint nullVal;
                 nullVal = new System.IntPtr(0);
 
@@ -1339,11 +1352,11 @@ namespace Ixtador
         {   
             global::f.OCViewEnumeratorImpl* pConstIterImpl;
             pConstIterImpl = global::Module1.GetViewEnumeratorPointer(ref this.memImpl_);
-            // Each call builds a new enumerator from the native iterator state, passing the ints
-            // at int offsets 1 and 4 of the native block.
+            // Each call builds a new enumerator from the native iterator state, passing its view
+            // kind and document access.
             return new OCViewEnumerator(global::Module1.GetViewTargetObject((gtl.NativeViewTarget*) pConstIterImpl), 
-                                        *(((int*) pConstIterImpl+1)), 
-                                        *(((int*) pConstIterImpl+4)));
+                                        pConstIterImpl->kind, 
+                                        pConstIterImpl->access);
             }
 
         public virtual unsafe System.Collections.Generic.IEnumerator<string> GetEnumerator_String()
@@ -1353,8 +1366,8 @@ namespace Ixtador
             // Builds the same enumerator as the object overload. It serves string enumeration of
             // member names.
             return new OCViewEnumerator(global::Module1.GetViewTargetObject((gtl.NativeViewTarget*) pConstIterImpl), 
-                                        *(((int*) pConstIterImpl+1)), 
-                                        *(((int*) pConstIterImpl+4)));            
+                                        pConstIterImpl->kind, 
+                                        pConstIterImpl->access);
         }
 
 
@@ -1372,8 +1385,8 @@ namespace Ixtador
             global::f.OCViewEnumeratorImpl* pConstIterImpl;
             pConstIterImpl = global::Module1.GetViewEnumeratorPointer(ref this.memImpl_);
             return new OCViewEnumerator(global::Module1.GetViewTargetObject((gtl.NativeViewTarget*) pConstIterImpl), 
-                                        *(((int*) pConstIterImpl+1)), 
-                                        *(((int*) pConstIterImpl+4)));
+                                        pConstIterImpl->kind, 
+                                        pConstIterImpl->access);
         }
 
           // System.IDispose Interface implementation.
