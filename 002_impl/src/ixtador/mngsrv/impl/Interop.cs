@@ -800,7 +800,7 @@ namespace ixtador.mngsrv.impl
 
 
             if (Module1.GetTable(Module1.yi(tableId))==null)
-                throw new System.ArgumentOutOfRangeException("tableId", "Function must be associated with a known table. Call AssociatedTable first");
+                throw new System.ArgumentOutOfRangeException("tableId", "Function must be associated with a known table. Call AssociateTable first");
 
             context.SetID(Module1.yi(tableId), (uint)id);
             Module1.SelectTable(Module1.yi(tableId), id);
