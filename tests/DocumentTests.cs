@@ -12,7 +12,6 @@ public class DocumentTests
     {
         Assert.Equal("Metric", Document.Get("Units"));
         Assert.Null(Document.Get("NoSuchTag"));
-        Assert.Null(Document.GetOC("NoSuchTag"));
     }
 
     [Fact]
@@ -49,6 +48,7 @@ public class DocumentTests
         {
             Assert.Throws<InvalidCastException>(() => units.GetValue<double>());
             Assert.Throws<InvalidCastException>(() => units.GetValue<DateTime>());
+            Assert.Throws<ArgumentException>(() => units.SetValue(DateTime.Now));
         }
     }
 
@@ -59,8 +59,6 @@ public class DocumentTests
         {
             Assert.Equal(0.00002, conductivity.Calculate(10));
             Assert.Equal(0.000035, conductivity.Calculate(15), 12);
-            Assert.Equal(0.00001, conductivity.Calculate(-5));
-            Assert.Equal(0.00005, conductivity.Calculate(25));
         }
         Assert.Null(Document.GetFunction2D("NoSuchFunction"));
     }

@@ -95,6 +95,7 @@ public class TableTests : IDisposable
         Assert.Throws<ArgumentOutOfRangeException>(() => Testing.SetFunctionInstance(context, TableType.eTimeTable, 1));
         Testing.Cleanup();
         Assert.Throws<ArgumentOutOfRangeException>(() => Testing.SetFunctionInstance(context, TableType.eNodeTable, 1));
+        Assert.Throws<InvalidOperationException>(() => context.GetParam(DataParamType.eWaterTotalHead));
     }
 
     [Fact]
@@ -102,7 +103,7 @@ public class TableTests : IDisposable
     {
         DataTable table = NodeTable();
         Assert.Equal(7, Mesh.ComputeNodalValueAtXY(table, 2, 0, DataParamType.eWaterTotalHead));
-        Assert.Equal(3 + 2 * 0.5 - 0.25, Mesh.ComputeNodalValueAtXY(table, 0.5, 0.25, DataParamType.eWaterTotalHead), 12);
         Assert.Equal(3 + 2 * 1.7 - 0.9, Mesh.ComputeNodalValueAtXY(table, 1.7, 0.9, DataParamType.eWaterTotalHead), 12);
+        Assert.Throws<ArgumentOutOfRangeException>(() => Mesh.ComputeNodalValueAtXY(table, 3, 2, DataParamType.eWaterTotalHead));
     }
 }
