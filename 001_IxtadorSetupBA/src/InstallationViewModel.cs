@@ -422,7 +422,7 @@ namespace Ixtador.Setup.BA
             }
             else
             {
-                this.root.State = InstallationState.Failed;
+                this.FailBeforeApply(e.Status);
             }
 
             // Show homepage only in interactive modes
@@ -764,7 +764,19 @@ namespace Ixtador.Setup.BA
             }
             else
             {
-                this.root.State = InstallationState.Failed;
+                this.FailBeforeApply(e.Status);
+            }
+        }
+
+        // Detection or planning failed: the status is stored for Engine.Quit as ApplyComplete
+        // stores it, and a run that is not in full UI mode ends as ApplyComplete ends it.
+        private void FailBeforeApply(int status)
+        {
+            IxtadorBA.Model.Result = status;
+            this.root.State = InstallationState.Failed;
+            if (Display.Full != IxtadorBA.Model.Command.Display)
+            {
+                this.EndUnattendedRun();
             }
         }
 
@@ -913,17 +925,7 @@ namespace Ixtador.Setup.BA
             // If in full UI mode then don't automatically close the GUI
             if (Display.Full != IxtadorBA.Model.Command.Display)
             {
-                // Automatically close the GUI if mode is Passive
-                if (Display.Passive == IxtadorBA.Model.Command.Display)
-                {
-                    IxtadorBA.Model.Engine.Log(LogLevel.Verbose, "Automatically closing the window for non-interactive install");
-                    IxtadorBA.Dispatcher.BeginInvoke(new Action(() => { IxtadorBA.RootView.Close(); }));
-                }
-                else
-                {
-                    // Once we're done close the window
-                    IxtadorBA.Dispatcher.InvokeShutdown();
-                }
+                this.EndUnattendedRun();
             }
             // If mode is full and update was applied without problem, close the GUI also
             else if (Hresult.Succeeded(e.Status) && LaunchAction.UpdateReplace == IxtadorBA.Model.PlannedAction)
@@ -956,6 +958,22 @@ namespace Ixtador.Setup.BA
                     }
                     this.root.State = InstallationState.Failed;
                 }
+            }
+        }
+
+        // Ends a run that is not in full UI mode; IxtadorBA.Run then quits the engine.
+        private void EndUnattendedRun()
+        {
+            // Automatically close the GUI if mode is Passive
+            if (Display.Passive == IxtadorBA.Model.Command.Display)
+            {
+                IxtadorBA.Model.Engine.Log(LogLevel.Verbose, "Automatically closing the window for non-interactive install");
+                IxtadorBA.Dispatcher.BeginInvoke(new Action(() => { IxtadorBA.RootView.Close(); }));
+            }
+            else
+            {
+                // Once we're done close the window
+                IxtadorBA.Dispatcher.InvokeShutdown();
             }
         }
 

@@ -49,7 +49,7 @@ namespace Ixtador.Setup.BA
             }
 
             Model.Engine.Detect();
-            // Runs until the window is closed, or ApplyComplete shuts it down in a quiet run.
+            // Runs until the window is closed, or a quiet run ends (after Apply, or a failed detect or plan).
             Dispatcher.Run();
             Model.Engine.Quit(Model.Result);
         }
