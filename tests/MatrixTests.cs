@@ -47,6 +47,7 @@ public class MatrixTests
         Matrix same = Of(av);
         Assert.True(a == same);
         Assert.True(a.Equals((object)same));
+        Assert.Equal(a.GetHashCode(), same.GetHashCode());
         Assert.False(a == clone);
         Assert.False(a.Equals((object)clone));
 

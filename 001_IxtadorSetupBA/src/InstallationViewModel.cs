@@ -272,7 +272,8 @@ namespace Ixtador.Setup.BA
         {
             this.DetectCompleted = false;
             // Detection result is held until the language page is left. Meanwhile the root shows
-            // language selection, and HandleLanguageContinue moves on to the held state.
+            // language selection, and HandleLanguageContinue moves on to the held state; an
+            // interactive install of the product already present goes to repair in DetectComplete.
             this.stateAfterLanguageSelect_ = e.Installed
                 ? InstallationState.DetectedPresent
                 : InstallationState.DetectedAbsent;
@@ -385,9 +386,12 @@ namespace Ixtador.Setup.BA
                 }
             }
 
-            // Check modify or repair
+            // Check modify or repair: /modify, or a detected interactive install of the product
+            // already present (DetectBegin holds that result while the root shows language selection)
             else if (LaunchAction.Modify == IxtadorBA.Model.Command.Action ||
-                this.root.State == InstallationState.DetectedPresent)
+                (Hresult.Succeeded(e.Status) && LaunchAction.Install == IxtadorBA.Model.Command.Action
+                 && Display.Full == IxtadorBA.Model.Command.Display
+                 && this.stateAfterLanguageSelect_ == InstallationState.DetectedPresent))
             {
                 this.root.State = InstallationState.DetectedPresent;
                 this.InitializeSetup();
@@ -700,11 +704,15 @@ namespace Ixtador.Setup.BA
         // This event is raised after a package is planned.
         private void PlanPackageComplete(object sender, PlanPackageCompleteEventArgs e)
         {
-            // Every planned package adds its own log and rollback log variable to the list.
+            // Every planned package adds its own log and rollback log variable to the list, once
+            // even when Try Again plans again.
             // PrepareLogFile only copies those that exist as variables and as files, so packages
             // that never ran add nothing to the log.
-            this.logVariables.Add("WixBundleLog_" + e.PackageId);
-            this.logVariables.Add("WixBundleRollbackLog_" + e.PackageId);
+            if (!this.logVariables.Contains("WixBundleLog_" + e.PackageId))
+            {
+                this.logVariables.Add("WixBundleLog_" + e.PackageId);
+                this.logVariables.Add("WixBundleRollbackLog_" + e.PackageId);
+            }
         }
 
         private string PrepareLogFile()
@@ -716,27 +724,31 @@ namespace Ixtador.Setup.BA
                 IxtadorBA.Model.Engine.Log(LogLevel.Verbose, "Creating setup log files: " + IxtadorBA.Model.LogFile);
                 // The consolidated file is overwritten each time, not appended, so it only holds
                 // the current attempt.
-                TextWriter writer = new StreamWriter(IxtadorBA.Model.LogFile, false);
-                foreach (string logVariable in this.logVariables)
+                using (TextWriter writer = new StreamWriter(IxtadorBA.Model.LogFile, false))
                 {
-                    if (IxtadorBA.Model.Bootstrapper.Engine.StringVariables.Contains(logVariable))
+                    foreach (string logVariable in this.logVariables)
                     {
-                        string logFilePath = IxtadorBA.Model.Bootstrapper.Engine.StringVariables[logVariable];
-                        if (File.Exists(logFilePath))
+                        if (IxtadorBA.Model.Bootstrapper.Engine.StringVariables.Contains(logVariable))
                         {
-                            FileInfo fileInfo = new FileInfo(logFilePath);
-                            // FileShare.ReadWrite lets the logs be read while the engine may still
-                            // hold them open for writing.
-                            TextReader reader = new StreamReader(new FileStream(logFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
-                            log += "*********************** Start: " + fileInfo.Name + "***********************";
-                            log += reader.ReadToEnd();
-                            log += Environment.NewLine + Environment.NewLine;
-                            reader.Close();
+                            string logFilePath = IxtadorBA.Model.Bootstrapper.Engine.StringVariables[logVariable];
+                            if (File.Exists(logFilePath))
+                            {
+                                FileInfo fileInfo = new FileInfo(logFilePath);
+                                // FileShare.ReadWrite lets the logs be read while the engine may still
+                                // hold them open for writing.
+                                using (TextReader reader = new StreamReader(new FileStream(logFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                                {
+                                    log += "*********************** Start: " + fileInfo.Name + "***********************";
+                                    log += reader.ReadToEnd();
+                                    log += Environment.NewLine + Environment.NewLine;
+                                    reader.Close();
+                                }
+                            }
                         }
                     }
+                    writer.Write(log);
+                    writer.Close();
                 }
-                writer.Write(log);
-                writer.Close();
                 this.logFilePrepared = true;
             }
             catch (Exception e)
@@ -1709,8 +1721,9 @@ namespace Ixtador.Setup.BA
         private void HandlePreUninstall()
         {
             this.root.State = InstallationState.TrustedStorageCheck;
-            // Detection starts the check only for /modify and /uninstall, so an installed product
-            // opened from the language page gets it here. A check run or running is not repeated.
+            // Detection starts the check when it finds the product present; a same version known
+            // only from the registry, or a /repair launch, gets it here. A check run or running is
+            // not repeated.
             if (this.tsCheckBW.IsBusy != true && !this.TSCheckCompleted)
             {
                 this.tsCheckBW.RunWorkerAsync();

@@ -952,7 +952,7 @@ internal partial class Module1 {
         if (pType.Equals(typeof(Ixtador.Matrix))) {
             return ixtador.external.TypeID.Matrix;
         }
-        if (pType.IsByRef && System.Type.GetTypeCode(pType) == System.Type.GetTypeCode(typeof(Ixtador.Stresses))) {
+        if (pType.IsByRef && pType.GetElementType().Equals(typeof(Ixtador.Stresses))) {
             return ixtador.external.TypeID.Stresses;
         }
         return ixtador.external.TypeID.None;
@@ -2553,7 +2553,7 @@ internal partial class Module1 {
                             uint growEntries = 512u < size ? 512u : size;
                             *__pexit_list_size = size + growEntries;
                         } catch (System.OutOfMemoryException) {
-                            System.IntPtr grown = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), new System.IntPtr((int)(*__pexit_list_size * 4u + 8u)));
+                            System.IntPtr grown = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), new System.IntPtr((int)(*__pexit_list_size * 4u + 16u)));
                             end = (delegate*<void>*)((nint)grown.ToPointer() - (nint)begin + (nint)end);
                             begin = (delegate*<void>*)grown.ToPointer();
                             *__pexit_list_size = *__pexit_list_size + 4u;

@@ -242,9 +242,16 @@ namespace ixtador.mngsrv.impl
             return Module1.MatricesEqual(ref this.mem_, ref lMat2Mem);
         }
 
+        /// <summary>
+        /// The hash combines the shape and the contents, consistent with Equals.
+        /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            int hash = global::Module1.CombineHashCodes<int, int>(this.Rows, this.Columns);
+            for (int row = 0; row < this.Rows; ++row)
+                for (int column = 0; column < this.Columns; ++column)
+                    hash = global::Module1.CombineHashCodes<int, double>(hash, this[row, column]);
+            return hash;
         }
 
         /// <summary>
@@ -872,12 +879,14 @@ namespace ixtador.mngsrv.impl
         public static string Get(string tag)
         {
             Ixtador.IOC doc = Document.GetOC(tag);
-            string tagValue = doc != null ? doc.GetValue<string>() : null;
+            try
+            {
+                return doc != null ? doc.GetValue<string>() : null;
+            }
+            finally
             {
                 if (doc != null)
                     ((System.IDisposable)doc).Dispose();
-
-                return tagValue;
             }
         }
 
