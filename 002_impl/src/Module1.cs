@@ -23,15 +23,15 @@ internal partial class Module1 {
     internal static uint __exit_list_size_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe delegate*<void>* __onexitbegin_app_domain;
-    internal static bool jv;
-    internal static bool ou;
-    internal static bool ow;
-    internal static bool pa;
-    internal static bool pd;
-    internal static int ox;
-    internal static unsafe delegate*<void>* pn;
-    internal static unsafe delegate*<void>* pr;
-    internal static uint po;
+    internal static bool FpuControlSupported;
+    internal static bool ShutdownComplete;
+    internal static bool InitializedPerProcess;
+    internal static bool InitializedNative;
+    internal static bool InitializedNativeFromCctor;
+    internal static int AppDomainCount;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
+    internal static unsafe delegate*<void>* __onexitend_m;
+    internal static uint __exit_list_size;
     internal static uint __scrt_native_dllmain_reason;
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
     [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
@@ -809,16 +809,16 @@ internal partial class Module1 {
     internal static extern void terminate();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void uf(std.bi* p0);
+    internal static extern unsafe void TidyContainer(std.bi* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ug(std.aw* p0);
+    internal static extern unsafe void TidyStatusVector(std.aw* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ul(ixtador.external.Type* p0);
+    internal static extern unsafe void DestroyExternalType(ixtador.external.Type* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* un(std.aw* p0, uint p1, gtl.status* p2);
+    internal static extern unsafe gtl.status* EmplaceStatusReallocate(std.aw* p0, uint p1, gtl.status* p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern double as_double(object p0);
@@ -827,75 +827,75 @@ internal partial class Module1 {
     internal static extern int as_int(object p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe char* vi(char* p0, char* p1, char* p2);
+    internal static extern unsafe char* CopyCharsUnchecked(char* p0, char* p1, char* p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ar* wr(std.ar* p0, uint p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char p2);
+    internal static extern unsafe std.ar* AppendChars(std.ar* p0, uint p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ar* xi(std.ar* p0, char* p1, uint p2);
+    internal static extern unsafe std.ar* AssignChars(std.ar* p0, char* p1, uint p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void xz(std.NativeHandleTarget* p0);
+    internal static extern unsafe void TidyParamVector(std.NativeHandleTarget* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void yb();
+    internal static extern void ThrowParamVectorTooLong();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void yp();
+    internal static extern void ThrowParamIndexOutOfRange();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void yd(uint p0);
+    internal static extern void ReleaseDestroyerHandle(uint p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void zi(std.dl* p0);
+    internal static extern unsafe void TidyKindVector(std.dl* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void zj(std.dh* p0);
+    internal static extern unsafe void TidyGidVector(std.dh* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ds* zs(std.dt* p0);
+    internal static extern unsafe std.ds* CreateTreeHead(std.dt* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void abi();
+    internal static extern void ThrowGidVectorTooLong();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void aac();
+    internal static extern void ThrowKindVectorTooLong();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void aae(std.dl* p0, uint p1);
+    internal static extern unsafe void ReallocateKindVector(std.dl* p0, uint p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe lic.kind.Type* aam(lic.kind.Type* p0, lic.kind.Type* p1, lic.kind.Type* p2, std.dy* p3);
+    internal static extern unsafe lic.kind.Type* MoveKindsUninitialized(lic.kind.Type* p0, lic.kind.Type* p1, lic.kind.Type* p2, std.dy* p3);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ans(std.NativeCppValue4* p0, std.NativeCppValue4* p1);
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static extern bool afl();
+    internal static extern unsafe void CopyValue4(std.NativeCppValue4* p0, std.NativeCppValue4* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static extern bool afm();
+    internal static extern bool HasPerProcessInitialization();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void afp();
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static extern bool HasNativeInitialization();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void agg();
+    internal static extern void InitializeDefaultAppDomain();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void agd(b.LanguageSupport* p0);
+    internal static extern void UninitializeDefaultAppDomain();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void agt(object p0);
+    internal static extern unsafe void InitializeLanguageSupportCore(b.LanguageSupport* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern object agu();
+    internal static extern void AllocateManagedHandle(object p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void agv();
+    internal static extern object GetManagedHandleTarget();
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void FreeManagedHandle();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _app_exit_callback();
@@ -913,7 +913,7 @@ internal partial class Module1 {
         if ((byte)j != 0) {
             return EmplaceStatusAtEnd(self, item);
         }
-        return un(self, i, item);
+        return EmplaceStatusReallocate(self, i, item);
     }
     internal static unsafe gtl.status* EmplaceStatusAtEnd(std.aw* self, gtl.status* item) {
         ConstructStatus((gtl.status*)(*(int*)((nint)self + 4)), item);
@@ -931,7 +931,7 @@ internal partial class Module1 {
         System.GC.WaitForPendingFinalizers();
     }
     internal static unsafe void DestroyContainerBase(std.ax* self) {
-        uf((std.bi*)self);
+        TidyContainer((std.bi*)self);
     }
     internal static ixtador.external.TypeID GetTypeId(System.Type pType) {
         if (pType.Equals(typeof(double))) {
@@ -962,13 +962,13 @@ internal partial class Module1 {
     }
     internal static unsafe ixtador.external.ScopedManagedFPUExceptionDisable* SaveFpuState(ixtador.external.ScopedManagedFPUExceptionDisable* self) {
         *(int*)self = 0;
-        if (jv) {
+        if (FpuControlSupported) {
             *(int*)self = (int)DisableFpuExceptions();
         }
         return self;
     }
     internal static unsafe void RestoreFpuState(ixtador.external.ScopedManagedFPUExceptionDisable* self) {
-        if (jv) {
+        if (FpuControlSupported) {
             RestoreFpuControl((uint)(*(int*)self));
         }
     }
@@ -977,7 +977,7 @@ internal partial class Module1 {
         return IsFpuExceptionControlSupported();
     }
     internal static void InitializeFpuSupport() {
-        jv = QueryFpuSupport();
+        FpuControlSupported = QueryFpuSupport();
     }
     internal static unsafe System.Reflection.Assembly LoadReflectionAssembly(std.ar* wsAddInPath) {
         return System.Reflection.Assembly.ReflectionOnlyLoadFrom(as_String(wsAddInPath));
@@ -1306,10 +1306,10 @@ internal partial class Module1 {
         return self;
     }
     internal static unsafe void DestroyContainer(std.bi* self) {
-        uf(self);
+        TidyContainer(self);
     }
     internal static unsafe void DestroyStatusVector(std.aw* self) {
-        ug(self);
+        TidyStatusVector(self);
     }
     internal static unsafe void DestroyStatusRange(std.aw* self, gtl.status* _First, gtl.status* _Last) {
         gtl.status* e = _First;
@@ -1321,7 +1321,7 @@ internal partial class Module1 {
         }
     }
     internal static unsafe void* DeleteExternalType(ixtador.external.Type* self, uint flags) {
-        ul(self);
+        DestroyExternalType(self);
         if ((flags & 1u) != 0u) {
             delete((void*)self, 60u);
         }
@@ -1391,7 +1391,7 @@ internal partial class Module1 {
         return (gtl.status*)i;
     }
     internal static unsafe char* CopyChars(char* _First, char* _Last, char* _Dest) {
-        return vi(_First, _Last, _Dest);
+        return CopyCharsUnchecked(_First, _Last, _Dest);
     }
     internal static unsafe object GetHandleObject(bh* gcr) {
         return GetObjectHandleTarget(gcr);
@@ -1547,7 +1547,7 @@ internal partial class Module1 {
         if (_Newsize <= e) {
             TruncateString(self, _Newsize);
         } else {
-            wr(self, _Newsize - e, _Ch);
+            AppendChars(self, _Newsize - e, _Ch);
         }
     }
     internal static unsafe void TruncateString(std.ar* self, uint _Newsize) {
@@ -1586,7 +1586,7 @@ internal partial class Module1 {
             if ((byte)i != 0) {
                 e = (char*)(*(int*)_Right);
             }
-            xi(self, e, (uint)(*(int*)((nint)_Right + 16)));
+            AssignChars(self, e, (uint)(*(int*)((nint)_Right + 16)));
         }
         return self;
     }
@@ -1666,7 +1666,7 @@ internal partial class Module1 {
             return false;
         }
         if (_Newcapacity > 1073741823u) {
-            yb();
+            ThrowParamVectorTooLong();
         }
         DataParamType* e = AllocateParamArray((std.db*)self, _Newcapacity);
         *(int*)self = (int)e;
@@ -1714,12 +1714,12 @@ internal partial class Module1 {
     internal static unsafe DataParamType* GetParamAt(std.NativeHandleTarget* self, uint _Pos) {
         int e = *(int*)self;
         if ((uint)(*(int*)((nint)self + 4) - e >> 2) <= _Pos) {
-            yp();
+            ThrowParamIndexOutOfRange();
         }
         return (DataParamType*)((int)(_Pos * 4u) + e);
     }
     internal static unsafe void DestroyParamVectorStorage(std.NativeHandleTarget* self) {
-        xz(self);
+        TidyParamVector(self);
     }
     internal static unsafe std.db* AsParamAllocator(std.db* self) {
         return self;
@@ -1727,16 +1727,16 @@ internal partial class Module1 {
     internal static unsafe std.di* InitializeTree(std.di* self) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = (int)zs((std.dt*)self);
+        *(int*)self = (int)CreateTreeHead((std.dt*)self);
         return self;
     }
     internal static unsafe void DestroyKindVector(std.dl* self) {
-        zi(self);
+        TidyKindVector(self);
     }
     internal static unsafe void ReleaseStringDestroyer(std.dm* self) {
         uint e = (uint)(*(int*)((nint)self + 4));
         if (e != 0u) {
-            yd(e);
+            ReleaseDestroyerHandle(e);
         }
     }
     internal static unsafe std.dm* ConstructStringDestroyer(std.dm* self) {
@@ -1759,7 +1759,7 @@ internal partial class Module1 {
         return (double*)((int)(_Pos * 8u) + *(int*)self);
     }
     internal static unsafe void DestroyGidVector(std.dh* self) {
-        zj(self);
+        TidyGidVector(self);
     }
     internal static unsafe std.dh* InitializeGidVector(std.dh* self) {
         *(int*)self = 0;
@@ -1798,7 +1798,7 @@ internal partial class Module1 {
             return false;
         }
         if (_Newcapacity > 1073741823u) {
-            abi();
+            ThrowGidVectorTooLong();
         }
         GID* e = AllocateGidArray((std.dv*)self, _Newcapacity);
         *(int*)self = (int)e;
@@ -1852,9 +1852,9 @@ internal partial class Module1 {
     internal static unsafe void ReserveKindVector(std.dl* self, uint _Newcapacity) {
         if (_Newcapacity > (uint)(*(int*)((nint)self + 8) - *(int*)self >> 2)) {
             if (_Newcapacity > 1073741823u) {
-                aac();
+                ThrowKindVectorTooLong();
             }
-            aae(self, _Newcapacity);
+            ReallocateKindVector(self, _Newcapacity);
         }
     }
     internal static unsafe std.dl* InitializeKindVector(std.dl* self) {
@@ -1914,7 +1914,7 @@ internal partial class Module1 {
         return m;
     }
     internal static unsafe lic.kind.Type* MoveKinds(std.dl* self, lic.kind.Type* _First, lic.kind.Type* _Last, lic.kind.Type* _Dest) {
-        return aam(_First, _Last, _Dest, (std.dy*)self);
+        return MoveKindsUninitialized(_First, _Last, _Dest, (std.dy*)self);
     }
     internal static unsafe void FreeTreeNodeFromTree(std.dt* self, std.ds* _Pnode) {
         FreeTreeNode((std.dw*)self, _Pnode);
@@ -2247,13 +2247,13 @@ internal partial class Module1 {
     /// <summary>
     /// The native id of a table: the table id itself.
     /// </summary>
-    internal static uint yi(uint tableId) {
+    internal static uint ToNativeTableId(uint tableId) {
         return tableId;
     }
     /// <summary>
     /// The result type of the rows of a table, by table id; Undefined for an invalid or unknown id.
     /// </summary>
-    internal static unsafe Ixtador.ResultType aew(GID* tableId) {
+    internal static unsafe Ixtador.ResultType GetResultType(GID* tableId) {
         uint id = *(uint*)tableId;
         if (!IsGidValid(tableId) || id >= (uint)TableResultTypes.Length) {
             return Ixtador.ResultType.Undefined;
@@ -2303,7 +2303,7 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool ShouldRunManagedShutdown() {
         int d;
-        if (afl() && !ow || afm() && !pd && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized) {
+        if (HasPerProcessInitialization() && !InitializedPerProcess || HasNativeInitialization() && !InitializedNativeFromCctor && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized) {
             d = 1;
         } else {
             d = 0;
@@ -2312,7 +2312,7 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsShutdownComplete() {
-        return ou;
+        return ShutdownComplete;
     }
     internal static void ResetExitCounter() {
         ExitRegistered = 0;
@@ -2338,7 +2338,7 @@ internal partial class Module1 {
     [System.Security.SecuritySafeCritical]
     internal static unsafe void PrepareDefaultAppDomain(b.LanguageSupport* self) {
         SetFailureMessage((ex*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        afp();
+        InitializeDefaultAppDomain();
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
@@ -2353,13 +2353,13 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     internal static unsafe int ExitCallback(void* cookie) {
         _exit_callback();
-        ow = false;
-        if (pa) {
+        InitializedPerProcess = false;
+        if (InitializedNative) {
             _cexit();
             __scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-            pa = false;
+            InitializedNative = false;
         }
-        pd = false;
+        InitializedNativeFromCctor = false;
         return 0;
     }
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
@@ -2367,10 +2367,10 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     internal static void OnAppDomainUnload(object sender, System.EventArgs args) {
         if (ExitRegistered != 0 && System.Threading.Interlocked.Exchange(ref ExitGuardFlag, 1) == 0) {
-            bool d = System.Threading.Interlocked.Decrement(ref ox) == 0;
+            bool d = System.Threading.Interlocked.Decrement(ref AppDomainCount) == 0;
             RunAppExitCallback();
             if (d) {
-                agg();
+                UninitializeDefaultAppDomain();
             }
         }
     }
@@ -2379,10 +2379,10 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void CleanupAfterFailure(b.LanguageSupport* self, System.Exception innerException) {
         try {
-            bool i = System.Threading.Interlocked.Decrement(ref ox) == 0;
+            bool i = System.Threading.Interlocked.Decrement(ref AppDomainCount) == 0;
             RunAppExitCallback();
             if (i) {
-                agg();
+                UninitializeDefaultAppDomain();
             }
         } catch (System.Exception e) {
             ThrowNestedLoadException(innerException, e);
@@ -2408,10 +2408,10 @@ internal partial class Module1 {
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try {
             } finally {
-                System.Threading.Interlocked.Increment(ref ox);
+                System.Threading.Interlocked.Increment(ref AppDomainCount);
                 e = true;
             }
-            agd(self);
+            InitializeLanguageSupportCore(self);
         } catch (System.Exception i) {
             if (e) {
                 CleanupAfterFailure(self, i);
@@ -2461,13 +2461,13 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     internal static unsafe void SetManagedHandleValue(object value) {
         ManagedHandleSlot = null;
-        agt(value);
+        AllocateManagedHandle(value);
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool HasMonitorObject() {
-        return agu() != null;
+        return GetManagedHandleTarget() != null;
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
@@ -2483,18 +2483,18 @@ internal partial class Module1 {
     internal static void ExitScope() {
         ScopeDepth = ScopeDepth - 1;
         if (ScopeDepth == 0) {
-            agv();
+            FreeManagedHandle();
         }
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static void EnterMonitor() {
-        System.Threading.Monitor.Enter(agu());
+        System.Threading.Monitor.Enter(GetManagedHandleTarget());
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static void ExitMonitor() {
-        System.Threading.Monitor.Exit(agu());
+        System.Threading.Monitor.Exit(GetManagedHandleTarget());
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
@@ -2581,9 +2581,9 @@ internal partial class Module1 {
         int result = 0;
         if (BeginAtexitScope()) {
             System.IntPtr list = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            pn = (delegate*<void>*)EncodePointer(list.ToPointer());
-            pr = pn;
-            po = 32u;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(list.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
         return result;

@@ -51,7 +51,7 @@ namespace ixtador.mngsrv.impl
         /// <summary>
         /// Releases the document access and forgets the function.
         /// </summary>
-        unsafe void anh()
+        unsafe void ReleaseNative()
         {
             ixtador.document.ISafeAccess* pSafeAccess = Module1.GetDocumentAccessPointer(ref memSafeAccess_);
             Module1.ReleaseSafeAccess(&pSafeAccess);
@@ -171,7 +171,7 @@ namespace ixtador.mngsrv.impl
         /// <summary>
         /// Releases the document access and forgets the object.
         /// </summary>
-        unsafe void anj()
+        unsafe void ReleaseNative()
         {
             ixtador.document.ISafeAccess* pSafeAccess = Module1.GetSafeAccessPointer(ref memSafeAccess_);
             Module1.ReleaseSafeAccess(&pSafeAccess);

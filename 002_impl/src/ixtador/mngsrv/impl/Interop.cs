@@ -791,7 +791,7 @@ namespace ixtador.mngsrv.impl
            void* rawTable;
 
            rawTable = Module1.GetPointerFromIntPtr(table.RawAddress());
-            Module1.RegisterTable(Module1.yi(tableId), rawTable);
+            Module1.RegisterTable(Module1.ToNativeTableId(tableId), rawTable);
         }
 
         /// <summary>
@@ -806,11 +806,11 @@ namespace ixtador.mngsrv.impl
                 throw new System.ArgumentOutOfRangeException("id", "A valid function ID must be greater than 0");
 
 
-            if (Module1.GetTable(Module1.yi(tableId))==null)
+            if (Module1.GetTable(Module1.ToNativeTableId(tableId))==null)
                 throw new System.ArgumentOutOfRangeException("tableId", "Function must be associated with a known table. Call AssociateTable first");
 
-            context.SetID(Module1.yi(tableId), (uint)id);
-            Module1.SelectTable(Module1.yi(tableId), id);
+            context.SetID(Module1.ToNativeTableId(tableId), (uint)id);
+            Module1.SelectTable(Module1.ToNativeTableId(tableId), id);
         }
 
         public static void Cleanup()
@@ -836,7 +836,7 @@ internal struct NativeCppValue4
       NativeCppValue4* source)
     {
         // Copy-assignment is delegated to native code.
-        Module1.ans(target, source);
+        Module1.CopyValue4(target, source);
     }
 }
 
@@ -913,7 +913,7 @@ namespace ixtador.mngsrv.impl
         }
 
         void DisposeManaged()
-        {this.anh();}
+        {this.ReleaseNative();}
 
         [HandleProcessCorruptedStateExceptions]
         protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -926,7 +926,7 @@ namespace ixtador.mngsrv.impl
             }
             else
             {
-                this.anh();
+                this.ReleaseNative();
             }
         }
 
@@ -1472,7 +1472,7 @@ namespace ixtador.mngsrv.impl
         /// </summary>
         public static unsafe Ixtador.ResultType Type()
         {
-            return Module1.aew(Module1.GetFirstGid(Module1.GetSchemaScopedAccess()));
+            return Module1.GetResultType(Module1.GetFirstGid(Module1.GetSchemaScopedAccess()));
         }
 
         private ResultContext()
@@ -1596,7 +1596,7 @@ namespace ixtador.mngsrv.impl
       : System.Dynamic.DynamicObject, Ixtador.IOC
     {
         void DisposeManaged()
-        {this.anj();}
+        {this.ReleaseNative();}
 
         /// <summary>
         /// The cast throws when the stored value cannot be unboxed or converted to T.
@@ -1700,7 +1700,7 @@ namespace ixtador.mngsrv.impl
             }
             else
             {
-                this.anj();
+                this.ReleaseNative();
             }
         }
 
