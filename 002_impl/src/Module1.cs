@@ -1029,29 +1029,29 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsDeepContextSubclass(ixtador.external.impl.TypeImpl* self) {
         Ixtador.DeepContext e = new Ixtador.DeepContext();
-        return GetTypeHandleValue((be*)((nint)self + 12)).IsSubclassOf(((object)e).GetType());
+        return GetTypeHandleValue((TypeRoot*)((nint)self + 12)).IsSubclassOf(((object)e).GetType());
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasCalculateMatrixCallback(ixtador.external.impl.CalculateMatrixImpl* self) {
-        return (System.MulticastDelegate)GetCalculateMatrixDelegate((bd*)((nint)self + 4)) != (System.MulticastDelegate)null;
+        return (System.MulticastDelegate)GetCalculateMatrixDelegate((CalculateMatrixRoot*)((nint)self + 4)) != (System.MulticastDelegate)null;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasUpdateStressesCallback(ixtador.external.impl.UpdateStressesImpl* self) {
-        return (System.MulticastDelegate)GetUpdateStressesDelegate((bb*)((nint)self + 4)) != (System.MulticastDelegate)null;
+        return (System.MulticastDelegate)GetUpdateStressesDelegate((UpdateStressesRoot*)((nint)self + 4)) != (System.MulticastDelegate)null;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasDelegateFunctor(ixtador.external.impl.DelegateFunctorImpl* self) {
-        return (System.MulticastDelegate)GetCalculateDelegate((ba*)((nint)self + 4)) != (System.MulticastDelegate)null;
+        return (System.MulticastDelegate)GetCalculateDelegate((CalculateRoot*)((nint)self + 4)) != (System.MulticastDelegate)null;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe ixtador.external.impl.FnCalculate GetCalculateDelegate(ba* self) {
+    internal static unsafe ixtador.external.impl.FnCalculate GetCalculateDelegate(CalculateRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return (ixtador.external.impl.FnCalculate)i.Target;
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe ba* SetCalculateDelegate(ba* self, ixtador.external.impl.FnCalculate t) {
+    internal static unsafe CalculateRoot* SetCalculateDelegate(CalculateRoot* self, ixtador.external.impl.FnCalculate t) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Target = (object)t;
@@ -1059,7 +1059,7 @@ internal partial class Module1 {
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeCalculateDelegate(ba* self) {
+    internal static unsafe void FreeCalculateDelegate(CalculateRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Free();
@@ -1067,20 +1067,20 @@ internal partial class Module1 {
     }
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe ba* AllocateCalculateHandle(ba* self) {
+    internal static unsafe CalculateRoot* AllocateCalculateHandle(CalculateRoot* self) {
         System.IntPtr e = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(int*)self = (int)e;
         return self;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe ixtador.external.impl.FnUpdateStresses GetUpdateStressesDelegate(bb* self) {
+    internal static unsafe ixtador.external.impl.FnUpdateStresses GetUpdateStressesDelegate(UpdateStressesRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return (ixtador.external.impl.FnUpdateStresses)i.Target;
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe bb* SetUpdateStressesDelegate(bb* self, ixtador.external.impl.FnUpdateStresses t) {
+    internal static unsafe UpdateStressesRoot* SetUpdateStressesDelegate(UpdateStressesRoot* self, ixtador.external.impl.FnUpdateStresses t) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Target = (object)t;
@@ -1088,7 +1088,7 @@ internal partial class Module1 {
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeUpdateStressesDelegate(bb* self) {
+    internal static unsafe void FreeUpdateStressesDelegate(UpdateStressesRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Free();
@@ -1096,26 +1096,26 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe bb* AllocateUpdateStressesHandle(bb* self) {
+    internal static unsafe UpdateStressesRoot* AllocateUpdateStressesHandle(UpdateStressesRoot* self) {
         System.IntPtr e = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(int*)self = (int)e;
         return self;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe Ixtador.Matrix GetMatrixHandleValue(bc* self) {
+    internal static unsafe Ixtador.Matrix GetMatrixHandleValue(MatrixRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return (Ixtador.Matrix)i.Target;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe Ixtador.Matrix GetMatrixHandleTarget(bc* self) {
+    internal static unsafe Ixtador.Matrix GetMatrixHandleTarget(MatrixRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return (Ixtador.Matrix)i.Target;
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe bc* SetMatrixHandleValue(bc* self, Ixtador.Matrix t) {
+    internal static unsafe MatrixRoot* SetMatrixHandleValue(MatrixRoot* self, Ixtador.Matrix t) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Target = (object)t;
@@ -1123,7 +1123,7 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void FreeMatrixHandle(bc* self) {
+    internal static unsafe void FreeMatrixHandle(MatrixRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Free();
@@ -1131,20 +1131,20 @@ internal partial class Module1 {
     }
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe bc* AllocateMatrixHandle(bc* self) {
+    internal static unsafe MatrixRoot* AllocateMatrixHandle(MatrixRoot* self) {
         System.IntPtr e = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(int*)self = (int)e;
         return self;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe ixtador.external.impl.FnCalculateMatrix GetCalculateMatrixDelegate(bd* self) {
+    internal static unsafe ixtador.external.impl.FnCalculateMatrix GetCalculateMatrixDelegate(CalculateMatrixRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return (ixtador.external.impl.FnCalculateMatrix)i.Target;
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe bd* SetCalculateMatrixDelegate(bd* self, ixtador.external.impl.FnCalculateMatrix t) {
+    internal static unsafe CalculateMatrixRoot* SetCalculateMatrixDelegate(CalculateMatrixRoot* self, ixtador.external.impl.FnCalculateMatrix t) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Target = (object)t;
@@ -1152,7 +1152,7 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void FreeCalculateMatrixDelegate(bd* self) {
+    internal static unsafe void FreeCalculateMatrixDelegate(CalculateMatrixRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Free();
@@ -1160,26 +1160,26 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe bd* AllocateCalculateMatrixHandle(bd* self) {
+    internal static unsafe CalculateMatrixRoot* AllocateCalculateMatrixHandle(CalculateMatrixRoot* self) {
         System.IntPtr e = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(int*)self = (int)e;
         return self;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Type GetTypeHandleValue(be* self) {
+    internal static unsafe System.Type GetTypeHandleValue(TypeRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return (System.Type)i.Target;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Type GetTypeHandleTarget(be* self) {
+    internal static unsafe System.Type GetTypeHandleTarget(TypeRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return (System.Type)i.Target;
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe be* SetTypeHandleValue(be* self, System.Type t) {
+    internal static unsafe TypeRoot* SetTypeHandleValue(TypeRoot* self, System.Type t) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Target = (object)t;
@@ -1187,7 +1187,7 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void FreeTypeHandle(be* self) {
+    internal static unsafe void FreeTypeHandle(TypeRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Free();
@@ -1195,26 +1195,26 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe be* AllocateTypeHandle(be* self) {
+    internal static unsafe TypeRoot* AllocateTypeHandle(TypeRoot* self) {
         System.IntPtr e = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(int*)self = (int)e;
         return self;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Reflection.MethodInfo GetMethodInfoValue(bf* self) {
+    internal static unsafe System.Reflection.MethodInfo GetMethodInfoValue(MethodInfoRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return (System.Reflection.MethodInfo)i.Target;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Reflection.MethodInfo GetMethodInfoTarget(bf* self) {
+    internal static unsafe System.Reflection.MethodInfo GetMethodInfoTarget(MethodInfoRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return (System.Reflection.MethodInfo)i.Target;
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe bf* SetMethodInfoValue(bf* self, System.Reflection.MethodInfo t) {
+    internal static unsafe MethodInfoRoot* SetMethodInfoValue(MethodInfoRoot* self, System.Reflection.MethodInfo t) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Target = (object)t;
@@ -1222,7 +1222,7 @@ internal partial class Module1 {
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeMethodInfoHandle(bf* self) {
+    internal static unsafe void FreeMethodInfoHandle(MethodInfoRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Free();
@@ -1230,26 +1230,26 @@ internal partial class Module1 {
     }
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe bf* AllocateMethodInfoHandle(bf* self) {
+    internal static unsafe MethodInfoRoot* AllocateMethodInfoHandle(MethodInfoRoot* self) {
         System.IntPtr e = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(int*)self = (int)e;
         return self;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe object[] GetArgumentsValue(bg* self) {
+    internal static unsafe object[] GetArgumentsValue(ArgumentsRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return (object[])i.Target;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe object[] GetArgumentsTarget(bg* self) {
+    internal static unsafe object[] GetArgumentsTarget(ArgumentsRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return (object[])i.Target;
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe bg* SetArgumentsValue(bg* self, object[] t) {
+    internal static unsafe ArgumentsRoot* SetArgumentsValue(ArgumentsRoot* self, object[] t) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Target = (object)t;
@@ -1257,7 +1257,7 @@ internal partial class Module1 {
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeArgumentsHandle(bg* self) {
+    internal static unsafe void FreeArgumentsHandle(ArgumentsRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Free();
@@ -1265,26 +1265,26 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe bg* AllocateArgumentsHandle(bg* self) {
+    internal static unsafe ArgumentsRoot* AllocateArgumentsHandle(ArgumentsRoot* self) {
         System.IntPtr e = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(int*)self = (int)e;
         return self;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe object GetObjectHandleValue(bh* self) {
+    internal static unsafe object GetObjectHandleValue(ObjectRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return i.Target;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe object GetObjectHandleTarget(bh* self) {
+    internal static unsafe object GetObjectHandleTarget(ObjectRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         return i.Target;
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe bh* SetObjectHandleValue(bh* self, object t) {
+    internal static unsafe ObjectRoot* SetObjectHandleValue(ObjectRoot* self, object t) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Target = t;
@@ -1292,7 +1292,7 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void FreeObjectHandle(bh* self) {
+    internal static unsafe void FreeObjectHandle(ObjectRoot* self) {
         nint e = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle i = (System.Runtime.InteropServices.GCHandle)e;
         i.Free();
@@ -1300,7 +1300,7 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe bh* AllocateObjectHandle(bh* self) {
+    internal static unsafe ObjectRoot* AllocateObjectHandle(ObjectRoot* self) {
         System.IntPtr e = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(int*)self = (int)e;
         return self;
@@ -1349,10 +1349,10 @@ internal partial class Module1 {
     internal static Ixtador.Matrix UnboxMatrix(ref object pSrc) {
         return (Ixtador.Matrix)pSrc;
     }
-    internal static unsafe double GetHandleDouble(bh* gcr) {
+    internal static unsafe double GetHandleDouble(ObjectRoot* gcr) {
         return as_double(GetHandleObject(gcr));
     }
-    internal static unsafe int GetHandleInt(bh* gcr) {
+    internal static unsafe int GetHandleInt(ObjectRoot* gcr) {
         return as_int(GetHandleObject(gcr));
     }
     internal static unsafe uint CalculateStatusGrowth(std.aw* self, uint _Newsize) {
@@ -1393,7 +1393,7 @@ internal partial class Module1 {
     internal static unsafe char* CopyChars(char* _First, char* _Last, char* _Dest) {
         return CopyCharsUnchecked(_First, _Last, _Dest);
     }
-    internal static unsafe object GetHandleObject(bh* gcr) {
+    internal static unsafe object GetHandleObject(ObjectRoot* gcr) {
         return GetObjectHandleTarget(gcr);
     }
     internal static unsafe void DeleteHolder(std.bm* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
@@ -2337,13 +2337,13 @@ internal partial class Module1 {
     }
     [System.Security.SecuritySafeCritical]
     internal static unsafe void PrepareDefaultAppDomain(b.LanguageSupport* self) {
-        SetFailureMessage((ex*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetFailureMessage((StringRoot*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultAppDomain();
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe void RegisterForUnload(b.LanguageSupport* self) {
-        SetFailureMessage((ex*)self, "The C++ module failed to load during registration for the unload events.\n");
+        SetFailureMessage((StringRoot*)self, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUnloadHandler(new System.EventHandler(OnAppDomainUnload));
     }
     [System.Security.SecurityCritical]
@@ -2390,12 +2390,12 @@ internal partial class Module1 {
     }
     [System.Security.SecurityCritical]
     internal static unsafe b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* self) {
-        AllocateFailureMessage((ex*)self);
+        AllocateFailureMessage((StringRoot*)self);
         return self;
     }
     [System.Security.SecurityCritical]
     internal static unsafe void DestroyLanguageSupport(b.LanguageSupport* self) {
-        FreeFailureMessage((ex*)self);
+        FreeFailureMessage((StringRoot*)self);
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
@@ -2404,7 +2404,7 @@ internal partial class Module1 {
         bool e = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
-            SetFailureMessage((ex*)self, "The C++ module failed to load.\n");
+            SetFailureMessage((StringRoot*)self, "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try {
             } finally {
@@ -2416,18 +2416,18 @@ internal partial class Module1 {
             if (e) {
                 CleanupAfterFailure(self, i);
             }
-            ThrowModuleLoadException(GetFailureMessage((ex*)self), i);
+            ThrowModuleLoadException(GetFailureMessage((StringRoot*)self), i);
         }
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe string GetFailureMessage(ex* self) {
+    internal static unsafe string GetFailureMessage(StringRoot* self) {
         nint handlePointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;
         return (string)handle.Target;
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe ex* SetFailureMessage(ex* self, string message) {
+    internal static unsafe StringRoot* SetFailureMessage(StringRoot* self, string message) {
         nint handlePointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;
         handle.Target = (object)message;
@@ -2435,7 +2435,7 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void FreeFailureMessage(ex* self) {
+    internal static unsafe void FreeFailureMessage(StringRoot* self) {
         nint handlePointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;
         handle.Free();
@@ -2443,7 +2443,7 @@ internal partial class Module1 {
     }
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe ex* AllocateFailureMessage(ex* self) {
+    internal static unsafe StringRoot* AllocateFailureMessage(StringRoot* self) {
         System.IntPtr handlePointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(int*)self = (int)handlePointer;
         return self;

@@ -20,15 +20,15 @@ internal struct __std_type_info_data { }
 internal struct __type_info_node { }
 [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _GUID { }
 // Slots that hold a GCHandle to a managed object.
-internal struct ba { }
-internal struct bb { }
-internal struct bc { }
-internal struct bd { }
-internal struct be { }
-internal struct bf { }
-internal struct bg { }
-internal struct bh { }
-internal struct ex { }
+internal struct CalculateRoot { }
+internal struct UpdateStressesRoot { }
+internal struct MatrixRoot { }
+internal struct CalculateMatrixRoot { }
+internal struct TypeRoot { }
+internal struct MethodInfoRoot { }
+internal struct ArgumentsRoot { }
+internal struct ObjectRoot { }
+internal struct StringRoot { }
 internal enum __scrt_native_startup_state { uninitialized, initializing, initialized }
 
 namespace a { internal struct ea { } internal struct eh { } }
