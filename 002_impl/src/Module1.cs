@@ -1,18 +1,18 @@
 internal partial class Module1 {
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress ProgressMainSlot;
+    internal static CrtImplementationDetails.Progress ProgressMainSlot;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int ExitGuardFlag;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress ProgressSecondarySlot;
+    internal static CrtImplementationDetails.Progress ProgressSecondarySlot;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int ExitRegistered;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress ProgressTertiarySlot;
+    internal static CrtImplementationDetails.Progress ProgressTertiarySlot;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static bool ExitPending;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress ProgressQuaternarySlot;
+    internal static CrtImplementationDetails.Progress ProgressQuaternarySlot;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe delegate*<void>* __onexitend_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -80,40 +80,40 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static extern unsafe bool IsValidString(std.ar* p0);
+    internal static extern unsafe bool IsValidString(std.wstring* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void SetVersionBuild(ixtador.version.ay* p0, ushort p1);
+    internal static extern unsafe void SetVersionBuild(ixtador.version.Number* p0, ushort p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void SetVersionRevision(ixtador.version.ay* p0, ushort p1);
+    internal static extern unsafe void SetVersionRevision(ixtador.version.Number* p0, ushort p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void SetVersionMinor(ixtador.version.ay* p0, ushort p1);
+    internal static extern unsafe void SetVersionMinor(ixtador.version.Number* p0, ushort p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void SetVersionMajor(ixtador.version.ay* p0, ushort p1);
+    internal static extern unsafe void SetVersionMajor(ixtador.version.Number* p0, ushort p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ushort GetVersionComponent(ixtador.version.ay* p0);
+    internal static extern unsafe ushort GetVersionComponent(ixtador.version.Number* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ixtador.version.ay* ConstructVersion(ixtador.version.ay* p0);
+    internal static extern unsafe ixtador.version.Number* ConstructVersion(ixtador.version.Number* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ixtador.external.Type* CreateExternalType();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ixtador.external.Type* GetUniqueType(gtl.au* p0);
+    internal static extern unsafe ixtador.external.Type* GetUniqueType(gtl.unique_type* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.au* MoveUniqueType(gtl.au* p0, gtl.au* p1);
+    internal static extern unsafe gtl.unique_type* MoveUniqueType(gtl.unique_type* p0, gtl.unique_type* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void DestroyUniqueType(gtl.au* p0);
+    internal static extern unsafe void DestroyUniqueType(gtl.unique_type* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.au* ConstructUniqueType(gtl.au* p0, ixtador.external.Type* p1);
+    internal static extern unsafe gtl.unique_type* ConstructUniqueType(gtl.unique_type* p0, ixtador.external.Type* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ixtador.external.Method* CreateExternalMethod();
@@ -128,7 +128,7 @@ internal partial class Module1 {
     internal static extern unsafe gtl.at* ConstructSharedHandle(gtl.at* p0, ixtador.external.Method* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe char* GetStringBuffer(std.ar* p0, uint p1) {
+    internal static unsafe char* GetStringBuffer(std.wstring* p0, uint p1) {
         if (p1 > (uint)(*(int*)((nint)p0 + 20))) {
             DestroyNotNull((std.cr*)p0);
             *(nint*)p0 = (nint)@new((p1 + 1u) * 2u);
@@ -141,7 +141,7 @@ internal partial class Module1 {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* ConstructStatusFromString(gtl.status* p0, std.ar* p1);
+    internal static extern unsafe gtl.status* ConstructStatusFromString(gtl.status* p0, std.wstring* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe gtl.status* ConstructStatusFromCode(gtl.status* p0, int* p1);
@@ -156,16 +156,16 @@ internal partial class Module1 {
     internal static extern unsafe void ValidateUInt(uint* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* ParseDouble(gtl.status* p0, std.ar* p1, double* p2);
+    internal static extern unsafe gtl.status* ParseDouble(gtl.status* p0, std.wstring* p1, double* p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* ParseInt(gtl.status* p0, std.ar* p1, int* p2);
+    internal static extern unsafe gtl.status* ParseInt(gtl.status* p0, std.wstring* p1, int* p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* FormatInt(gtl.status* p0, int* p1, std.ar* p2);
+    internal static extern unsafe gtl.status* FormatInt(gtl.status* p0, int* p1, std.wstring* p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ar* FormatIntToString(std.ar* p0, int* p1, std.ar* p2);
+    internal static extern unsafe std.wstring* FormatIntToString(std.wstring* p0, int* p1, std.wstring* p2);
     [System.Runtime.InteropServices.DllImport("libc", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* __std_type_info_name(__std_type_info_data* p0, __type_info_node* p1);
@@ -178,26 +178,26 @@ internal partial class Module1 {
     internal static extern unsafe bool IsNotWhiteSpace(str.invariant.ab.__l2.IsNotWSpacePred* p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* ConstructStatus(gtl.status* p0, int* p1, std.ar* p2, std.ar* p3, std.ar* p4, std.ar* p5, std.ar* p6);
+    internal static extern unsafe gtl.status* ConstructStatus(gtl.status* p0, int* p1, std.wstring* p2, std.wstring* p3, std.wstring* p4, std.wstring* p5, std.wstring* p6);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ConstructLookupInfo(ixtador.label.LookupInfo* p0, std.ar* p1, std.ar* p2);
+    internal static extern unsafe void ConstructLookupInfo(ixtador.label.LookupInfo* p0, std.wstring* p1, std.wstring* p2);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void DestroyLookupInfo(ixtador.label.LookupInfo* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe std.ar* ConstructString(std.ar* p0) {
+    internal static unsafe std.wstring* ConstructString(std.wstring* p0) {
         InitializeEmptyString(p0);
         return p0;
     }
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static extern unsafe bool StringsEqual(std.ar* p0, std.ar* p1);
+    internal static extern unsafe bool StringsEqual(std.wstring* p0, std.wstring* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* ConstructStatus(gtl.status* p0, std.ar* p1, std.ar* p2, std.ar* p3, std.ar* p4, std.ar* p5, std.ar* p6);
+    internal static extern unsafe gtl.status* ConstructStatus(gtl.status* p0, std.wstring* p1, std.wstring* p2, std.wstring* p3, std.wstring* p4, std.wstring* p5, std.wstring* p6);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -212,11 +212,11 @@ internal partial class Module1 {
     internal static extern bool IsFpuExceptionControlSupported();
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* CombineStatuses(gtl.status* p0, gtl.status* p1, std.aw* p2);
+    internal static extern unsafe gtl.status* CombineStatuses(gtl.status* p0, gtl.status* p1, std.status_vector* p2);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static extern unsafe bool NormalizeString(std.ar* p0);
+    internal static extern unsafe bool NormalizeString(std.wstring* p0);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern uint RestoreFpuControl(uint p0);
@@ -308,14 +308,14 @@ internal partial class Module1 {
         if (8u <= (uint)(*(int*)((nint)p0 + 20))) {
             delete((void*)(*(nint*)p0), (uint)(*(int*)((nint)p0 + 20) + 1) * 2u);
         }
-        InitializeEmptyString((std.ar*)p0);
+        InitializeEmptyString((std.wstring*)p0);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void DestroyViewTarget(gtl.NativeViewTarget* p0);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* ParseDataParamType(gtl.status* p0, std.av* p1, DataParamType* p2);
+    internal static extern unsafe gtl.status* ParseDataParamType(gtl.status* p0, std.narrow_string* p1, DataParamType* p2);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void IxtadorVars_InitializeGlobals();
@@ -327,7 +327,7 @@ internal partial class Module1 {
     }
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.av* AssignNarrowString(std.av* p0, std.ar* p1);
+    internal static extern unsafe std.narrow_string* AssignNarrowString(std.narrow_string* p0, std.wstring* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static DataParamType as_DataParamType(uint p0) {
@@ -406,7 +406,7 @@ internal partial class Module1 {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe void* FindEvaluator(std.ar* p0, uint p1, uint p2) {
+    internal static unsafe void* FindEvaluator(std.wstring* p0, uint p1, uint p2) {
         ixtador.AnalysisContext* context = GetOpenAnalysis();
         for (int t = 0; t < context->tableCount; t = t + 1) {
             ixtador.ResultTable* table = &context->tables[t];
@@ -455,7 +455,7 @@ internal partial class Module1 {
     internal static extern unsafe std.dn* RunStringDestroyer(std.dn* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.dl* ConstructKindVector(std.dl* p0, lic.kind.Type* p1, lic.kind.Type* p2, lic.kind.Type* p3, lic.kind.Type* p4, lic.kind.Type* p5, lic.kind.Type* p6, lic.kind.Type* p7, lic.kind.Type* p8);
+    internal static extern unsafe std.kind_vector* ConstructKindVector(std.kind_vector* p0, lic.kind.Type* p1, lic.kind.Type* p2, lic.kind.Type* p3, lic.kind.Type* p4, lic.kind.Type* p5, lic.kind.Type* p6, lic.kind.Type* p7, lic.kind.Type* p8);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe std.NativeCppValue4* CopyKindConstIterator(std.NativeCppValue4* p0, std.NativeCppValue4* p1);
@@ -497,7 +497,7 @@ internal partial class Module1 {
     internal static extern unsafe ixtador.document.ISafeAccess* GetContextSafeAccess(ixtador.AnalysisContext* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ar* GetStatusMessage(gtl.status* p0, std.ar* p1);
+    internal static extern unsafe std.wstring* GetStatusMessage(gtl.status* p0, std.wstring* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -516,7 +516,7 @@ internal partial class Module1 {
     internal static extern unsafe void* GetParamRange(uint p0, DataParamType p1);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ar* ParamTypeToString(std.ar* p0, DataParamType p1);
+    internal static extern unsafe std.wstring* ParamTypeToString(std.wstring* p0, DataParamType p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* GetParamDefault(uint p0, DataParamType p1);
@@ -600,7 +600,7 @@ internal partial class Module1 {
     internal static extern unsafe ixtador.document.ScopedSafeAccess* ConstructScopedSafeAccess(ixtador.document.ScopedSafeAccess* p0, ixtador.document.ISafeAccess* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe std.ar* GetObjectName(std.ar* p0, oc.NativeContainerObject* p1, ixtador.document.ISafeAccess* p2) {
+    internal static unsafe std.wstring* GetObjectName(std.wstring* p0, oc.NativeContainerObject* p1, ixtador.document.ISafeAccess* p2) {
         return ToNativeString(p0, as_String(p1->name));
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -639,10 +639,10 @@ internal partial class Module1 {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe IGSContainerTransaction* GetContainerTransaction(gtl.du* p0);
+    internal static extern unsafe IGSContainerTransaction* GetContainerTransaction(gtl.transaction_holder* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void DestroyTransactionHolder(gtl.du* p0);
+    internal static extern unsafe void DestroyTransactionHolder(gtl.transaction_holder* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe gtl.status* GetBoolValue(gtl.status* p0, oc.NativeContainerObject* p1, bool* p2) {
@@ -667,13 +667,13 @@ internal partial class Module1 {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe gtl.status* GetStringValue(gtl.status* p0, oc.NativeContainerObject* p1, std.ar* p2) {
+    internal static unsafe gtl.status* GetStringValue(gtl.status* p0, oc.NativeContainerObject* p1, std.wstring* p2) {
         ToNativeString(p2, as_String(p1->value) ?? "");
         return ConstructStatus(p0);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe gtl.status* SetStringValue(gtl.status* p0, oc.NativeContainerObject* p1, std.ar* p2) {
+    internal static unsafe gtl.status* SetStringValue(gtl.status* p0, oc.NativeContainerObject* p1, std.wstring* p2) {
         SetValueText(p1, as_String(p2));
         return ConstructStatus(p0);
     }
@@ -682,7 +682,7 @@ internal partial class Module1 {
     internal static extern unsafe GGID* GetReplicatedElement(GGID* p0, gtl.NativeViewTarget* p1);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.du* BeginContainerTransaction(GSContainerManager* p0, gtl.du* p1);
+    internal static extern unsafe gtl.transaction_holder* BeginContainerTransaction(GSContainerManager* p0, gtl.transaction_holder* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe GGID* ConstructGgid(GGID* p0, GID* p1, GID* p2) {
@@ -752,7 +752,7 @@ internal partial class Module1 {
     internal static extern unsafe void RunBuildIteratorFunctorV2(f.p.__l2.ep* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe std.ar* GetViewEnumeratorName(f.OCViewEnumeratorImpl* p0, std.ar* p1) {
+    internal static unsafe std.wstring* GetViewEnumeratorName(f.OCViewEnumeratorImpl* p0, std.wstring* p1) {
         return GetObjectName(p1, GetViewEnumeratorObject(p0), p0->access);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -770,7 +770,7 @@ internal partial class Module1 {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe uint* GetUIntAt(std.ew* p0, uint p1);
+    internal static extern unsafe uint* GetUIntAt(std.uint_vector* p0, uint p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern uint GetNativeCount();
@@ -812,13 +812,13 @@ internal partial class Module1 {
     internal static extern unsafe void TidyContainer(std.bi* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void TidyStatusVector(std.aw* p0);
+    internal static extern unsafe void TidyStatusVector(std.status_vector* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void DestroyExternalType(ixtador.external.Type* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.status* EmplaceStatusReallocate(std.aw* p0, uint p1, gtl.status* p2);
+    internal static extern unsafe gtl.status* EmplaceStatusReallocate(std.status_vector* p0, uint p1, gtl.status* p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern double as_double(object p0);
@@ -830,10 +830,10 @@ internal partial class Module1 {
     internal static extern unsafe char* CopyCharsUnchecked(char* p0, char* p1, char* p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ar* AppendChars(std.ar* p0, uint p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char p2);
+    internal static extern unsafe std.wstring* AppendChars(std.wstring* p0, uint p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ar* AssignChars(std.ar* p0, char* p1, uint p2);
+    internal static extern unsafe std.wstring* AssignChars(std.wstring* p0, char* p1, uint p2);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void TidyParamVector(std.NativeHandleTarget* p0);
@@ -848,13 +848,13 @@ internal partial class Module1 {
     internal static extern void ReleaseDestroyerHandle(uint p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void TidyKindVector(std.dl* p0);
+    internal static extern unsafe void TidyKindVector(std.kind_vector* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void TidyGidVector(std.dh* p0);
+    internal static extern unsafe void TidyGidVector(std.gid_vector* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ds* CreateTreeHead(std.dt* p0);
+    internal static extern unsafe std.tree_node* CreateTreeHead(std.dt* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void ThrowGidVectorTooLong();
@@ -863,10 +863,10 @@ internal partial class Module1 {
     internal static extern void ThrowKindVectorTooLong();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ReallocateKindVector(std.dl* p0, uint p1);
+    internal static extern unsafe void ReallocateKindVector(std.kind_vector* p0, uint p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe lic.kind.Type* MoveKindsUninitialized(lic.kind.Type* p0, lic.kind.Type* p1, lic.kind.Type* p2, std.dy* p3);
+    internal static extern unsafe lic.kind.Type* MoveKindsUninitialized(lic.kind.Type* p0, lic.kind.Type* p1, lic.kind.Type* p2, std.kind_allocator* p3);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void CopyValue4(std.NativeCppValue4* p0, std.NativeCppValue4* p1);
@@ -886,7 +886,7 @@ internal partial class Module1 {
     internal static extern void UninitializeDefaultAppDomain();
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void InitializeLanguageSupportCore(b.LanguageSupport* p0);
+    internal static extern unsafe void InitializeLanguageSupportCore(CrtImplementationDetails.LanguageSupport* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void AllocateManagedHandle(object p0);
@@ -902,7 +902,7 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _exit_callback();
-    internal static unsafe gtl.status* EmplaceStatus(std.aw* self, gtl.status* item) {
+    internal static unsafe gtl.status* EmplaceStatus(std.status_vector* self, gtl.status* item) {
         uint i = (uint)(*(int*)((nint)self + 4));
         int j;
         if (*(int*)((nint)self + 8) == (int)i) {
@@ -915,14 +915,14 @@ internal partial class Module1 {
         }
         return EmplaceStatusReallocate(self, i, item);
     }
-    internal static unsafe gtl.status* EmplaceStatusAtEnd(std.aw* self, gtl.status* item) {
+    internal static unsafe gtl.status* EmplaceStatusAtEnd(std.status_vector* self, gtl.status* item) {
         ConstructStatus((gtl.status*)(*(int*)((nint)self + 4)), item);
         int i = *(int*)((nint)self + 4);
         int j = i;
         *(int*)((nint)self + 4) = i + 4;
         return (gtl.status*)j;
     }
-    internal static unsafe string as_String(std.ar* value) {
+    internal static unsafe string as_String(std.wstring* value) {
         uint d = (uint)(*(int*)((nint)value + 16));
         return new string(GetStringData(value), 0, (int)d);
     }
@@ -979,7 +979,7 @@ internal partial class Module1 {
     internal static void InitializeFpuSupport() {
         FpuControlSupported = QueryFpuSupport();
     }
-    internal static unsafe System.Reflection.Assembly LoadReflectionAssembly(std.ar* wsAddInPath) {
+    internal static unsafe System.Reflection.Assembly LoadReflectionAssembly(std.wstring* wsAddInPath) {
         return System.Reflection.Assembly.ReflectionOnlyLoadFrom(as_String(wsAddInPath));
     }
     internal static System.Reflection.AssemblyName FindReferencedAssembly(string sFind, System.Reflection.Assembly asmHandle) {
@@ -1007,7 +1007,7 @@ internal partial class Module1 {
         }
         return (byte)d != 0;
     }
-    internal static unsafe ixtador.version.ay* FillVersion(ixtador.version.ay* self, System.Reflection.AssemblyName asmName) {
+    internal static unsafe ixtador.version.Number* FillVersion(ixtador.version.Number* self, System.Reflection.AssemblyName asmName) {
         ConstructVersion(self);
         System.Version e = asmName.Version;
         SetVersionMajor(self, (ushort)e.Major);
@@ -1016,7 +1016,7 @@ internal partial class Module1 {
         SetVersionRevision(self, (ushort)e.Revision);
         return self;
     }
-    internal static unsafe ixtador.version.ay* FillExecutingVersion(ixtador.version.ay* self) {
+    internal static unsafe ixtador.version.Number* FillExecutingVersion(ixtador.version.Number* self) {
         System.Reflection.AssemblyName e;
         System.Reflection.Assembly i = System.Reflection.Assembly.GetExecutingAssembly();
         e = FindReferencedAssembly("", i);
@@ -1024,7 +1024,7 @@ internal partial class Module1 {
         return self;
     }
     internal static unsafe ixtador.external.Type* GetObjectType(ixtador.external.impl.ObjectImpl* self) {
-        return GetUniqueType((gtl.au*)((nint)self + 4));
+        return GetUniqueType((gtl.unique_type*)((nint)self + 4));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsDeepContextSubclass(ixtador.external.impl.TypeImpl* self) {
@@ -1308,10 +1308,10 @@ internal partial class Module1 {
     internal static unsafe void DestroyContainer(std.bi* self) {
         TidyContainer(self);
     }
-    internal static unsafe void DestroyStatusVector(std.aw* self) {
+    internal static unsafe void DestroyStatusVector(std.status_vector* self) {
         TidyStatusVector(self);
     }
-    internal static unsafe void DestroyStatusRange(std.aw* self, gtl.status* _First, gtl.status* _Last) {
+    internal static unsafe void DestroyStatusRange(std.status_vector* self, gtl.status* _First, gtl.status* _Last) {
         gtl.status* e = _First;
         if ((nint)_First != (nint)_Last) {
             do {
@@ -1334,7 +1334,7 @@ internal partial class Module1 {
         }
         return (void*)self;
     }
-    internal static unsafe void ConstructStatusCopy(std.bj* allocator, gtl.status* target, gtl.status* source) {
+    internal static unsafe void ConstructStatusCopy(std.status_allocator* allocator, gtl.status* target, gtl.status* source) {
         ConstructStatus(target, source);
     }
     internal static System.ValueType UnboxDouble(ref object pSrc) {
@@ -1355,7 +1355,7 @@ internal partial class Module1 {
     internal static unsafe int GetHandleInt(ObjectRoot* gcr) {
         return as_int(GetHandleObject(gcr));
     }
-    internal static unsafe uint CalculateStatusGrowth(std.aw* self, uint _Newsize) {
+    internal static unsafe uint CalculateStatusGrowth(std.status_vector* self, uint _Newsize) {
         uint e = (uint)(*(int*)((nint)self + 8) - *(int*)self >> 2);
         uint i;
         uint j = e >> 1;
@@ -1371,7 +1371,7 @@ internal partial class Module1 {
         }
         return m;
     }
-    internal static unsafe gtl.status* AllocateStatusArray(std.bj* self, uint _Count) {
+    internal static unsafe gtl.status* AllocateStatusArray(std.status_allocator* self, uint _Count) {
         uint e = _Count << 2;
         uint j;
         if (1073741823u >= _Count) {
@@ -1415,7 +1415,7 @@ internal partial class Module1 {
             } while ((nint)e != (nint)i);
         }
     }
-    internal static unsafe std.bq* GetStringEnd(std.ar* self, std.bq* result) {
+    internal static unsafe std.bq* GetStringEnd(std.wstring* self, std.bq* result) {
         char* i = (char*)self;
         int j;
         if (8u > (uint)(*(int*)((nint)self + 20))) {
@@ -1452,7 +1452,7 @@ internal partial class Module1 {
     internal static short GetShortMaxValue() {
         return 32767;
     }
-    internal static unsafe char* GetCharAt(std.ar* self, uint _Off) {
+    internal static unsafe char* GetCharAt(std.wstring* self, uint _Off) {
         char* e = (char*)self;
         int i;
         if (8u > (uint)(*(int*)((nint)self + 20))) {
@@ -1472,7 +1472,7 @@ internal partial class Module1 {
     internal static int GetIntMinValue() {
         return int.MinValue;
     }
-    internal static unsafe sbyte* GetNarrowCharAt(std.av* self, uint _Off) {
+    internal static unsafe sbyte* GetNarrowCharAt(std.narrow_string* self, uint _Off) {
         sbyte* e = (sbyte*)self;
         int i;
         if (16u > (uint)(*(int*)((nint)self + 20))) {
@@ -1488,7 +1488,7 @@ internal partial class Module1 {
     internal static long GetLongMaxValue() {
         return long.MaxValue;
     }
-    internal static unsafe std.ap* GetStringBegin(std.ar* self, std.ap* result) {
+    internal static unsafe std.ap* GetStringBegin(std.wstring* self, std.ap* result) {
         char* i = (char*)self;
         int j;
         if (8u > (uint)(*(int*)((nint)self + 20))) {
@@ -1502,7 +1502,7 @@ internal partial class Module1 {
         *(int*)result = (int)i;
         return result;
     }
-    internal static unsafe std.ap* GetStringEnd(std.ar* self, std.ap* result) {
+    internal static unsafe std.ap* GetStringEnd(std.wstring* self, std.ap* result) {
         char* i = (char*)self;
         int j;
         if (8u > (uint)(*(int*)((nint)self + 20))) {
@@ -1522,7 +1522,7 @@ internal partial class Module1 {
     internal static double GetDoubleMaxValue() {
         return double.MaxValue;
     }
-    internal static unsafe std.bq* GetStringBegin(std.ar* self, std.bq* result) {
+    internal static unsafe std.bq* GetStringBegin(std.wstring* self, std.bq* result) {
         char* i = (char*)self;
         int j;
         if (8u > (uint)(*(int*)((nint)self + 20))) {
@@ -1542,7 +1542,7 @@ internal partial class Module1 {
     internal static unsafe std.bq* UnwrapIterator(std.bq* _Arg) {
         return _Arg;
     }
-    internal static unsafe void ResizeString(std.ar* self, uint _Newsize, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch) {
+    internal static unsafe void ResizeString(std.wstring* self, uint _Newsize, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch) {
         uint e = (uint)(*(int*)((nint)self + 16));
         if (_Newsize <= e) {
             TruncateString(self, _Newsize);
@@ -1550,7 +1550,7 @@ internal partial class Module1 {
             AppendChars(self, _Newsize - e, _Ch);
         }
     }
-    internal static unsafe void TruncateString(std.ar* self, uint _Newsize) {
+    internal static unsafe void TruncateString(std.wstring* self, uint _Newsize) {
         char* e = (char*)self;
         int i;
         if (8u > (uint)(*(int*)((nint)self + 20))) {
@@ -1567,14 +1567,14 @@ internal partial class Module1 {
     internal static ushort GetUshortMaxValue() {
         return 65535;
     }
-    internal static unsafe uint GetStringLength(std.ar* self) {
+    internal static unsafe uint GetStringLength(std.wstring* self) {
         return (uint)(*(int*)((nint)self + 16));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsStringEmpty(std.ar* self) {
+    internal static unsafe bool IsStringEmpty(std.wstring* self) {
         return (byte)(*(int*)((nint)self + 16) == 0 ? 1 : 0) != 0;
     }
-    internal static unsafe std.ar* AssignString(std.ar* self, std.ar* _Right) {
+    internal static unsafe std.wstring* AssignString(std.wstring* self, std.wstring* _Right) {
         if ((nint)self != (nint)_Right) {
             char* e = (char*)_Right;
             int i;
@@ -1593,7 +1593,7 @@ internal partial class Module1 {
     internal static unsafe gtl.not_copyable* AsNotCopyable(gtl.not_copyable* self) {
         return self;
     }
-    internal static unsafe char* GetStringData(std.ar* self) {
+    internal static unsafe char* GetStringData(std.wstring* self) {
         char* e = (char*)self;
         int i;
         if (8u > (uint)(*(int*)((nint)self + 20))) {
@@ -1611,7 +1611,7 @@ internal partial class Module1 {
     internal static int GetIntMaxValue() {
         return int.MaxValue;
     }
-    internal static unsafe uint GetMaxStringSize(std.ar* self) {
+    internal static unsafe uint GetMaxStringSize(std.wstring* self) {
         return 2147483646u;
     }
     internal static unsafe void* AllocateAligned(uint _Bytes) {
@@ -1631,7 +1631,7 @@ internal partial class Module1 {
         *(int*)((nint)i - 4) = (int)e;
         return i;
     }
-    internal static unsafe char* AllocateCharArray(std.cq* self, uint _Count) {
+    internal static unsafe char* AllocateCharArray(std.wchar_allocator* self, uint _Count) {
         uint e = _Count << 1;
         uint j;
         if (2147483647u >= _Count) {
@@ -1652,7 +1652,7 @@ internal partial class Module1 {
     }
     internal static unsafe void DestroyNarrowStringBuffer(std.br._Bxty* self) {
     }
-    internal static unsafe void InitializeEmptyString(std.ar* self) {
+    internal static unsafe void InitializeEmptyString(std.wstring* self) {
         *(int*)((nint)self + 16) = 0;
         *(int*)((nint)self + 20) = 7;
         *(short*)self = 0;
@@ -1668,13 +1668,13 @@ internal partial class Module1 {
         if (_Newcapacity > 1073741823u) {
             ThrowParamVectorTooLong();
         }
-        DataParamType* e = AllocateParamArray((std.db*)self, _Newcapacity);
+        DataParamType* e = AllocateParamArray((std.param_allocator*)self, _Newcapacity);
         *(int*)self = (int)e;
         *(int*)((nint)self + 4) = (int)e;
         *(int*)((nint)self + 8) = (int)((int)_Newcapacity * 4 + (nint)e);
         return true;
     }
-    internal static unsafe DataParamType* AllocateParamArray(std.db* self, uint _Count) {
+    internal static unsafe DataParamType* AllocateParamArray(std.param_allocator* self, uint _Count) {
         uint e = _Count << 2;
         uint j;
         if (1073741823u >= _Count) {
@@ -1693,7 +1693,7 @@ internal partial class Module1 {
         }
         return (DataParamType*)i;
     }
-    internal static unsafe uint GetMaxVectorSize(std.av* self) {
+    internal static unsafe uint GetMaxVectorSize(std.narrow_string* self) {
         return 2147483647u;
     }
     internal static unsafe void* GetPointerFromIntPtr(System.IntPtr mem) {
@@ -1721,7 +1721,7 @@ internal partial class Module1 {
     internal static unsafe void DestroyParamVectorStorage(std.NativeHandleTarget* self) {
         TidyParamVector(self);
     }
-    internal static unsafe std.db* AsParamAllocator(std.db* self) {
+    internal static unsafe std.param_allocator* AsParamAllocator(std.param_allocator* self) {
         return self;
     }
     internal static unsafe std.di* InitializeTree(std.di* self) {
@@ -1730,7 +1730,7 @@ internal partial class Module1 {
         *(int*)self = (int)CreateTreeHead((std.dt*)self);
         return self;
     }
-    internal static unsafe void DestroyKindVector(std.dl* self) {
+    internal static unsafe void DestroyKindVector(std.kind_vector* self) {
         TidyKindVector(self);
     }
     internal static unsafe void ReleaseStringDestroyer(std.dm* self) {
@@ -1752,31 +1752,31 @@ internal partial class Module1 {
         *(int*)((nint)self + 8) = 0;
         return self;
     }
-    internal static unsafe double* GetDoubleAt(std.dc* self, uint _Pos) {
+    internal static unsafe double* GetDoubleAt(std.double_vector* self, uint _Pos) {
         return (double*)((int)(_Pos * 8u) + *(int*)self);
     }
-    internal static unsafe double* GetDoubleAtConst(std.dc* self, uint _Pos) {
+    internal static unsafe double* GetDoubleAtConst(std.double_vector* self, uint _Pos) {
         return (double*)((int)(_Pos * 8u) + *(int*)self);
     }
-    internal static unsafe void DestroyGidVector(std.dh* self) {
+    internal static unsafe void DestroyGidVector(std.gid_vector* self) {
         TidyGidVector(self);
     }
-    internal static unsafe std.dh* InitializeGidVector(std.dh* self) {
+    internal static unsafe std.gid_vector* InitializeGidVector(std.gid_vector* self) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
         return self;
     }
     internal static unsafe void FreeTreeHead(std.dt* self) {
-        FreeTreeNode((std.dw*)self, (std.ds*)(*(int*)self));
+        FreeTreeNode((std.tree_node_allocator*)self, (std.tree_node*)(*(int*)self));
     }
-    internal static unsafe void EraseTreeNodes(std.dj* self, std.ds* _Rootnode) {
-        std.ds* e = _Rootnode;
+    internal static unsafe void EraseTreeNodes(std.dj* self, std.tree_node* _Rootnode) {
+        std.tree_node* e = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 13) == 0) {
             do {
-                EraseTreeNodes(self, (std.ds*)(*(int*)((nint)e + 8)));
-                e = (std.ds*)(*(int*)e);
-                FreeTreeNode((std.dw*)self, _Rootnode);
+                EraseTreeNodes(self, (std.tree_node*)(*(int*)((nint)e + 8)));
+                e = (std.tree_node*)(*(int*)e);
+                FreeTreeNode((std.tree_node_allocator*)self, _Rootnode);
                 _Rootnode = e;
             } while (*(sbyte*)((nint)e + 13) == 0);
         }
@@ -1784,13 +1784,13 @@ internal partial class Module1 {
     internal static unsafe lic.kind.Type** GetKindStorage(std.dx* self) {
         return (lic.kind.Type**)((nint)self + 4);
     }
-    internal static unsafe std.dy* GetKindAllocator(std.dx* self) {
-        return (std.dy*)self;
+    internal static unsafe std.kind_allocator* GetKindAllocator(std.dx* self) {
+        return (std.kind_allocator*)self;
     }
-    internal static unsafe void DestroyKindRange(std.dl* self, lic.kind.Type* _First, lic.kind.Type* _Last) {
+    internal static unsafe void DestroyKindRange(std.kind_vector* self, lic.kind.Type* _First, lic.kind.Type* _Last) {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ReserveGidVector(std.dh* self, uint _Newcapacity) {
+    internal static unsafe bool ReserveGidVector(std.gid_vector* self, uint _Newcapacity) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
@@ -1800,17 +1800,17 @@ internal partial class Module1 {
         if (_Newcapacity > 1073741823u) {
             ThrowGidVectorTooLong();
         }
-        GID* e = AllocateGidArray((std.dv*)self, _Newcapacity);
+        GID* e = AllocateGidArray((std.gid_allocator*)self, _Newcapacity);
         *(int*)self = (int)e;
         *(int*)((nint)self + 4) = (int)e;
         *(int*)((nint)self + 8) = (int)((int)_Newcapacity * 4 + (nint)e);
         return true;
     }
-    internal static unsafe std.dz* ConstructTreeIterator(std.dz* self, std.ds* _Pnode, std.dr* _Plist) {
+    internal static unsafe std.tree_iterator* ConstructTreeIterator(std.tree_iterator* self, std.tree_node* _Pnode, std.dr* _Plist) {
         *(int*)self = (int)_Pnode;
         return self;
     }
-    internal static unsafe std.ds* AllocateTreeNodes(std.dw* self, uint _Count) {
+    internal static unsafe std.tree_node* AllocateTreeNodes(std.tree_node_allocator* self, uint _Count) {
         uint e = _Count * 24u;
         uint j;
         if (178956970u >= _Count) {
@@ -1827,29 +1827,29 @@ internal partial class Module1 {
         } else {
             i = null;
         }
-        return (std.ds*)i;
+        return (std.tree_node*)i;
     }
-    internal static unsafe void FreeTreeNode(std.dw* _Al, std.ds* _Ptr) {
+    internal static unsafe void FreeTreeNode(std.tree_node_allocator* _Al, std.tree_node* _Ptr) {
         delete((void*)_Ptr, 24u);
     }
-    internal static unsafe std.ds* FindLowerBound(std.dj* self, uint* _Keyval) {
-        std.ds* e;
-        std.ds* i = (std.ds*)(*(int*)self);
-        e = (std.ds*)(*(int*)((nint)i + 4));
+    internal static unsafe std.tree_node* FindLowerBound(std.dj* self, uint* _Keyval) {
+        std.tree_node* e;
+        std.tree_node* i = (std.tree_node*)(*(int*)self);
+        e = (std.tree_node*)(*(int*)((nint)i + 4));
         if (*(sbyte*)((nint)e + 13) == 0) {
             uint j = (uint)(*(int*)_Keyval);
             do {
                 if ((uint)(*(int*)((nint)e + 16)) < j) {
-                    e = (std.ds*)(*(int*)((nint)e + 8));
+                    e = (std.tree_node*)(*(int*)((nint)e + 8));
                 } else {
                     i = e;
-                    e = (std.ds*)(*(int*)e);
+                    e = (std.tree_node*)(*(int*)e);
                 }
             } while (*(sbyte*)((nint)e + 13) == 0);
         }
         return i;
     }
-    internal static unsafe void ReserveKindVector(std.dl* self, uint _Newcapacity) {
+    internal static unsafe void ReserveKindVector(std.kind_vector* self, uint _Newcapacity) {
         if (_Newcapacity > (uint)(*(int*)((nint)self + 8) - *(int*)self >> 2)) {
             if (_Newcapacity > 1073741823u) {
                 ThrowKindVectorTooLong();
@@ -1857,17 +1857,17 @@ internal partial class Module1 {
             ReallocateKindVector(self, _Newcapacity);
         }
     }
-    internal static unsafe std.dl* InitializeKindVector(std.dl* self) {
+    internal static unsafe std.kind_vector* InitializeKindVector(std.kind_vector* self) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
         return self;
     }
-    internal static unsafe std.ec* GetKindVectorEnd(std.dl* self, std.ec* result) {
+    internal static unsafe std.kind_iterator* GetKindVectorEnd(std.kind_vector* self, std.kind_iterator* result) {
         *(int*)result = *(int*)((nint)self + 4);
         return result;
     }
-    internal static unsafe lic.kind.Type* AllocateKindArray(std.dy* self, uint _Count) {
+    internal static unsafe lic.kind.Type* AllocateKindArray(std.kind_allocator* self, uint _Count) {
         uint e = _Count << 2;
         uint j;
         if (1073741823u >= _Count) {
@@ -1895,9 +1895,9 @@ internal partial class Module1 {
     internal static unsafe int CountKinds(lic.kind.Type* _First, lic.kind.Type* _Last) {
         return (int)((nint)_Last - (nint)_First >> 2);
     }
-    internal static unsafe void OrphanKindRange(std.dl* self, lic.kind.Type* first, lic.kind.Type* last) {
+    internal static unsafe void OrphanKindRange(std.kind_vector* self, lic.kind.Type* first, lic.kind.Type* last) {
     }
-    internal static unsafe uint CalculateKindGrowth(std.dl* self, uint _Newsize) {
+    internal static unsafe uint CalculateKindGrowth(std.kind_vector* self, uint _Newsize) {
         uint e = (uint)(*(int*)((nint)self + 8) - *(int*)self >> 2);
         uint i;
         uint j = e >> 1;
@@ -1913,20 +1913,20 @@ internal partial class Module1 {
         }
         return m;
     }
-    internal static unsafe lic.kind.Type* MoveKinds(std.dl* self, lic.kind.Type* _First, lic.kind.Type* _Last, lic.kind.Type* _Dest) {
-        return MoveKindsUninitialized(_First, _Last, _Dest, (std.dy*)self);
+    internal static unsafe lic.kind.Type* MoveKinds(std.kind_vector* self, lic.kind.Type* _First, lic.kind.Type* _Last, lic.kind.Type* _Dest) {
+        return MoveKindsUninitialized(_First, _Last, _Dest, (std.kind_allocator*)self);
     }
-    internal static unsafe void FreeTreeNodeFromTree(std.dt* self, std.ds* _Pnode) {
-        FreeTreeNode((std.dw*)self, _Pnode);
+    internal static unsafe void FreeTreeNodeFromTree(std.dt* self, std.tree_node* _Pnode) {
+        FreeTreeNode((std.tree_node_allocator*)self, _Pnode);
     }
-    internal static unsafe void FreeNewTreeNode(std.dj* self, std.ds* _Newnode) {
-        FreeTreeNode((std.dw*)self, _Newnode);
+    internal static unsafe void FreeNewTreeNode(std.dj* self, std.tree_node* _Newnode) {
+        FreeTreeNode((std.tree_node_allocator*)self, _Newnode);
     }
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.NativeCppEmpty* AssignEmpty(std.NativeCppEmpty* self, std.NativeCppEmpty* other) {
         return self;
     }
-    internal static unsafe GID* AllocateGidArray(std.dv* self, uint _Count) {
+    internal static unsafe GID* AllocateGidArray(std.gid_allocator* self, uint _Count) {
         uint e = _Count << 2;
         uint j;
         if (1073741823u >= _Count) {
@@ -2121,7 +2121,7 @@ internal partial class Module1 {
     internal static unsafe string as_String(sbyte* value) {
         return System.Runtime.InteropServices.Marshal.PtrToStringUTF8((nint)value);
     }
-    internal static unsafe std.ar* ToNativeString(std.ar* self, string value) {
+    internal static unsafe std.wstring* ToNativeString(std.wstring* self, string value) {
         char* e = GetStringBuffer(self, (uint)value.Length);
         for (int i = 0; i < value.Length; i = i + 1) {
             e[i] = value[i];
@@ -2131,7 +2131,7 @@ internal partial class Module1 {
     /// <summary>
     /// The string's value, after which the native string is destroyed.
     /// </summary>
-    internal static unsafe string TakeString(std.ar* value) {
+    internal static unsafe string TakeString(std.wstring* value) {
         string d = as_String(value);
         DestroyNotNull((std.cr*)value);
         return d;
@@ -2172,15 +2172,15 @@ internal partial class Module1 {
     internal static string UnboxString(ref object pSrc) {
         return (string)pSrc;
     }
-    internal static unsafe void DeleteWriteSessionGuardHolder(std.ek* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
+    internal static unsafe void DeleteWriteSessionGuardHolder(std.write_session_guard_holder* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
         if (_Dealloc) {
             delete((void*)self, 12u);
         }
     }
-    internal static unsafe void* GetWriteSessionGuardPayload(std.ek* self) {
+    internal static unsafe void* GetWriteSessionGuardPayload(std.write_session_guard_holder* self) {
         return (void*)((nint)self + 4);
     }
-    internal static unsafe void DestroyWriteSessionGuardHolder(std.ek* self) {
+    internal static unsafe void DestroyWriteSessionGuardHolder(std.write_session_guard_holder* self) {
         DestroyWriteSessionGuard((ixtador.mngsrv.impl.q.__l2.ej*)((nint)self + 4));
     }
     internal static long GetLongMinValue() {
@@ -2189,59 +2189,59 @@ internal partial class Module1 {
     internal static unsafe f.OCViewEnumeratorImpl* GetViewEnumeratorPointer(ref System.IntPtr mem) {
         return (f.OCViewEnumeratorImpl*)mem.ToPointer();
     }
-    internal static unsafe void DeleteIterateFunctorHolder(std.er* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
+    internal static unsafe void DeleteIterateFunctorHolder(std.iterate_functor_holder* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
         if (_Dealloc) {
             delete((void*)self, 12u);
         }
     }
-    internal static unsafe void* GetIterateFunctorPayload(std.er* self) {
+    internal static unsafe void* GetIterateFunctorPayload(std.iterate_functor_holder* self) {
         return (void*)((nint)self + 4);
     }
-    internal static unsafe void DeleteBuildIteratorV2Holder(std.es* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
+    internal static unsafe void DeleteBuildIteratorV2Holder(std.build_iterator_v2_holder* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
         if (_Dealloc) {
             delete((void*)self, 8u);
         }
     }
-    internal static unsafe void* GetBuildIteratorV2Payload(std.es* self) {
+    internal static unsafe void* GetBuildIteratorV2Payload(std.build_iterator_v2_holder* self) {
         return (void*)((nint)self + 4);
     }
-    internal static unsafe void DeleteCleanupHolder(std.et* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
+    internal static unsafe void DeleteCleanupHolder(std.cleanup_holder* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
         if (_Dealloc) {
             delete((void*)self, 12u);
         }
     }
-    internal static unsafe void* GetCleanupPayload(std.et* self) {
+    internal static unsafe void* GetCleanupPayload(std.cleanup_holder* self) {
         return (void*)((nint)self + 4);
     }
-    internal static unsafe void DeleteClearIteratorHolder(std.eu* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
+    internal static unsafe void DeleteClearIteratorHolder(std.clear_iterator_holder* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
         if (_Dealloc) {
             delete((void*)self, 8u);
         }
     }
-    internal static unsafe void* GetClearIteratorPayload(std.eu* self) {
+    internal static unsafe void* GetClearIteratorPayload(std.clear_iterator_holder* self) {
         return (void*)((nint)self + 4);
     }
-    internal static unsafe void DeleteBuildIteratorHolder(std.ev* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
+    internal static unsafe void DeleteBuildIteratorHolder(std.build_iterator_holder* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
         if (_Dealloc) {
             delete((void*)self, 20u);
         }
     }
-    internal static unsafe void* GetBuildIteratorPayload(std.ev* self) {
+    internal static unsafe void* GetBuildIteratorPayload(std.build_iterator_holder* self) {
         return (void*)((nint)self + 4);
     }
-    internal static unsafe void DestroyBuildIteratorHolder(std.ev* self) {
+    internal static unsafe void DestroyBuildIteratorHolder(std.build_iterator_holder* self) {
         RunBuildIteratorFunctor((f.g.__l2.em*)((nint)self + 4));
     }
-    internal static unsafe void DestroyClearIteratorHolder(std.eu* self) {
+    internal static unsafe void DestroyClearIteratorHolder(std.clear_iterator_holder* self) {
         RunClearIteratorFunctor((f.h.__l2.en*)((nint)self + 4));
     }
-    internal static unsafe void DestroyCleanupHolder(std.et* self) {
+    internal static unsafe void DestroyCleanupHolder(std.cleanup_holder* self) {
         RunCleanupFunctor((f.l.__l2.eo*)((nint)self + 4));
     }
-    internal static unsafe void DestroyBuildIteratorV2Holder(std.es* self) {
+    internal static unsafe void DestroyBuildIteratorV2Holder(std.build_iterator_v2_holder* self) {
         RunBuildIteratorFunctorV2((f.p.__l2.ep*)((nint)self + 4));
     }
-    internal static unsafe void DestroyIterateFunctorHolder(std.er* self) {
+    internal static unsafe void DestroyIterateFunctorHolder(std.iterate_functor_holder* self) {
         RunIterateFunctor((f.k.__l2.eq*)((nint)self + 4));
     }
     /// <summary>
@@ -2268,16 +2268,16 @@ internal partial class Module1 {
         Ixtador.ResultType.Cover, Ixtador.ResultType.History, Ixtador.ResultType.Time, Ixtador.ResultType.TimeStep
     };
     internal static void ThrowNestedLoadException(System.Exception innerException, System.Exception nestedException) {
-        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
     internal static void ThrowModuleLoadException(string errorMessage) {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
     internal static void ThrowModuleLoadException(string errorMessage, System.Exception innerException) {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
     internal static void RegisterUnloadHandler(System.EventHandler handler) {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
     [System.Security.SecuritySafeCritical]
     internal static unsafe System.Guid ToSystemGuid(_GUID* guid) {
@@ -2324,25 +2324,25 @@ internal partial class Module1 {
         ExitPending = false;
     }
     internal static void ResetProgressQuaternarySlot() {
-        ProgressQuaternarySlot = b.Progress.NotStarted;
+        ProgressQuaternarySlot = CrtImplementationDetails.Progress.NotStarted;
     }
     internal static void ResetProgressTertiarySlot() {
-        ProgressTertiarySlot = b.Progress.NotStarted;
+        ProgressTertiarySlot = CrtImplementationDetails.Progress.NotStarted;
     }
     internal static void ResetProgressMainSlot() {
-        ProgressMainSlot = b.Progress.NotStarted;
+        ProgressMainSlot = CrtImplementationDetails.Progress.NotStarted;
     }
     internal static void ResetProgressSecondarySlot() {
-        ProgressSecondarySlot = b.Progress.NotStarted;
+        ProgressSecondarySlot = CrtImplementationDetails.Progress.NotStarted;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe void PrepareDefaultAppDomain(b.LanguageSupport* self) {
+    internal static unsafe void PrepareDefaultAppDomain(CrtImplementationDetails.LanguageSupport* self) {
         SetFailureMessage((StringRoot*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultAppDomain();
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void RegisterForUnload(b.LanguageSupport* self) {
+    internal static unsafe void RegisterForUnload(CrtImplementationDetails.LanguageSupport* self) {
         SetFailureMessage((StringRoot*)self, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUnloadHandler(new System.EventHandler(OnAppDomainUnload));
     }
@@ -2377,7 +2377,7 @@ internal partial class Module1 {
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void CleanupAfterFailure(b.LanguageSupport* self, System.Exception innerException) {
+    internal static unsafe void CleanupAfterFailure(CrtImplementationDetails.LanguageSupport* self, System.Exception innerException) {
         try {
             bool i = System.Threading.Interlocked.Decrement(ref AppDomainCount) == 0;
             RunAppExitCallback();
@@ -2389,18 +2389,18 @@ internal partial class Module1 {
         }
     }
     [System.Security.SecurityCritical]
-    internal static unsafe b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* self) {
+    internal static unsafe CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* self) {
         AllocateFailureMessage((StringRoot*)self);
         return self;
     }
     [System.Security.SecurityCritical]
-    internal static unsafe void DestroyLanguageSupport(b.LanguageSupport* self) {
+    internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* self) {
         FreeFailureMessage((StringRoot*)self);
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* self) {
+    internal static unsafe void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* self) {
         bool e = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
@@ -2601,7 +2601,7 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static System.ModuleHandle GetThisModuleHandle() {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]

@@ -32,7 +32,7 @@ internal struct StringRoot { }
 internal enum __scrt_native_startup_state { uninitialized, initializing, initialized }
 
 namespace a { internal struct ea { } internal struct eh { } }
-namespace b
+namespace CrtImplementationDetails
 {
     internal struct LanguageSupport { }
     internal enum Progress { NotStarted, Started, Finished }
@@ -82,10 +82,10 @@ namespace gtl
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct status { }
     internal unsafe struct NativeViewTarget { internal oc.NativeContainerObject* target; }
     internal struct at { }
-    internal struct au { }
+    internal struct unique_type { }
     internal struct bk { }
     internal struct dk { }
-    internal struct du { }
+    internal struct transaction_holder { }
     internal struct handle_ref_counter { }
     internal struct not_copyable { }
 }
@@ -119,7 +119,7 @@ namespace ixtador
         internal struct ScopedSafeAccess { }
     }
     namespace label { internal struct LookupInfo { } }
-    namespace version { internal struct ay { } }
+    namespace version { internal struct Number { } }
     namespace mngsrv.impl
     {
         /// <summary>Rows (int), columns (int), a pointer to the elements, then the elements.</summary>
@@ -174,47 +174,47 @@ namespace tablecontext
 namespace std
 {
     /// <summary>A wide string: buffer or pointer at 0, size at 16, capacity at 20.</summary>
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ar { }
-    internal struct av { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct wstring { }
+    internal struct narrow_string { }
     internal struct ap { }
     internal struct bq { }
-    internal struct aw { }
+    internal struct status_vector { }
     internal struct bp { }
     internal struct ax { }
     internal struct bi { }
-    internal struct bj { }
-    internal struct cq { }
-    internal struct db { }
-    internal struct dv { }
-    internal struct dw { }
-    internal struct dy { }
+    internal struct status_allocator { }
+    internal struct wchar_allocator { }
+    internal struct param_allocator { }
+    internal struct gid_allocator { }
+    internal struct tree_node_allocator { }
+    internal struct kind_allocator { }
     internal struct bm { }
-    internal struct ek { }
-    internal struct er { }
-    internal struct es { }
-    internal struct et { }
-    internal struct eu { }
-    internal struct ev { }
+    internal struct write_session_guard_holder { }
+    internal struct iterate_functor_holder { }
+    internal struct build_iterator_v2_holder { }
+    internal struct cleanup_holder { }
+    internal struct clear_iterator_holder { }
+    internal struct build_iterator_holder { }
     internal struct br { internal struct _Bxty { } }
     internal struct ck { internal struct _Bxty { } }
     internal struct cj { }
     internal struct cr { }
     internal struct cx { }
     internal struct da { }
-    internal struct dc { }
-    internal struct dh { }
+    internal struct double_vector { }
+    internal struct gid_vector { }
     internal struct di { }
     internal struct dj { }
-    internal struct dl { }
+    internal struct kind_vector { }
     internal struct dm { }
     internal struct dn { }
     internal struct dr { }
-    internal struct ds { }
+    internal struct tree_node { }
     internal struct dt { }
     internal struct dx { }
-    internal struct dz { }
-    internal struct ec { }
+    internal struct tree_iterator { }
+    internal struct kind_iterator { }
     internal struct ef { }
-    internal struct ew { }
+    internal struct uint_vector { }
     internal struct NativeHandleTarget { }
 }

@@ -77,7 +77,7 @@ namespace ixtador.mngsrv.impl
         {
             get
             {
-                global::std.ar name;
+                global::std.wstring name;
                 Module1.ConstructString(&name);
                 Module1.GetObjectName(&name, Module1.GetIocPointer(ref mem_), Module1.GetSafeAccessPointer(ref memSafeAccess_));
                 return Module1.TakeString(&name);
@@ -100,7 +100,7 @@ namespace ixtador.mngsrv.impl
             else if (resultType == typeof(bool)) { bool v; Module1.GetBoolValue(&status, pIOC, &v); value = v; }
             else if (resultType == typeof(string))
             {
-                global::std.ar v;
+                global::std.wstring v;
                 Module1.GetStringValue(&status, pIOC, Module1.ConstructString(&v));
                 value = Module1.TakeString(&v);
             }
@@ -126,7 +126,7 @@ namespace ixtador.mngsrv.impl
             else if (value is bool) { bool v = (bool)Module1.UnboxValue(ref value); Module1.SetBoolValue(&status, pIOC, &v); }
             else if (value is string)
             {
-                global::std.ar v;
+                global::std.wstring v;
                 Module1.ToNativeString(Module1.ConstructString(&v), Module1.UnboxString(ref value));
                 Module1.SetStringValue(&status, pIOC, &v);
                 Module1.DestroyNotNull((global::std.cr*)&v);
@@ -213,7 +213,7 @@ namespace Ixtador
         {
             get
             {
-                global::std.ar name;
+                global::std.wstring name;
                 global::Module1.ConstructString(&name);
                 global::Module1.GetViewEnumeratorName(global::Module1.GetViewEnumeratorPointer(ref memImpl_), &name);
                 return global::Module1.TakeString(&name);

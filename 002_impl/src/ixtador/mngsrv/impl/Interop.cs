@@ -707,7 +707,7 @@ namespace ixtador.mngsrv.impl
         /// </summary>
         public static unsafe Ixtador.Impl.IDataTable Load(string analysisName, uint tableId, int step)
         {
-            std.ar name;
+            std.wstring name;
             Module1.ToNativeString(Module1.ConstructString(&name), analysisName);
             void* evaluator = Module1.FindEvaluator(&name, tableId, (uint)step);
             Module1.DestroyNotNull((std.cr*)&name);
