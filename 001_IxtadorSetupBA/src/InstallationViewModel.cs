@@ -236,7 +236,7 @@ namespace Ixtador.Setup.BA
             string regPath = "SOFTWARE\\" + pelroToCompanyRegistry + "\\" + geoStudioRegProductFolder + "\\General\\Options\\";
             Utility.RegSearch(Utility.LocalMachine, regPath, "Analytics", ref analytics);
             Utility.RegSearch(Utility.CurrentUser, regPath, "Analytics", ref analytics);
-            this.AnalyticsOptIn = (analytics == 1) ? true : false;
+            this.AnalyticsOptIn = analytics == 1;
 
             // language setup.
             int[] langIds = new int[] { 10, 1033, 1046, 12, 2052, 7 };
@@ -1112,7 +1112,7 @@ namespace Ixtador.Setup.BA
 
                     // Only the Lite installer gets a resolution and a downloads link for e313.
                     // Other installer types show the cause alone.
-                    if ((this.installerType == InstallerType.Lite))
+                    if (this.installerType == InstallerType.Lite)
                     {
                         spfx_failure.ResolutionKey = "Failure_E313_Resolution_Lite";
                         spfx_failure.ResolutionUrlLabelKey = "Failure_E313_ResolutionUrlLabel_Lite";
@@ -1166,10 +1166,9 @@ namespace Ixtador.Setup.BA
             set
             {
                 this.analyticsOptIn = value;
-                string analyticsOptInStr = analyticsOptIn ? "1" : "0";
                 // Every change is written to the engine as "1" or "0", so the bundle sees the
                 // current choice.
-                IxtadorBA.Model.Engine.StringVariables["AnalyticsOptIn"] = analyticsOptInStr;
+                IxtadorBA.Model.Engine.StringVariables["AnalyticsOptIn"] = analyticsOptIn ? "1" : "0";
                 this.OnPropertyChanged("AnalyticsOptIn");
             }
         }
@@ -2157,7 +2156,7 @@ namespace Ixtador.Setup.BA
                         return lang;
                 }
 
-                return new Language(1033);
+                return new Language(IxtadorBA.DefaultCulture.LCID);
             }
         }
 

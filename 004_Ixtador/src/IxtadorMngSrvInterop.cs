@@ -133,8 +133,8 @@ namespace Ixtador
         {
             functionType = Factory.GetType("ResultContext");
             typeMethod = Factory.CreateDelegate<GetContextType>(functionType,"Type");
-            getParamType = Factory.GetType("ShallowContext");
-            impl = Factory.CreateObject<Ns.IShallowContext>(getParamType, null);
+            shallowContextType = Factory.GetType("ShallowContext");
+            impl = Factory.CreateObject<Ns.IShallowContext>(shallowContextType, null);
         }
         public static ResultType Type()
         {
@@ -168,7 +168,7 @@ namespace Ixtador
         private delegate ResultType GetContextType();
         private static Type functionType;
         private static Ns.IShallowContext impl;
-        private static Type getParamType;
+        private static Type shallowContextType;
         private static GetContextType typeMethod;
     }
     /// <summary>
