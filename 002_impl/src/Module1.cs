@@ -122,10 +122,10 @@ internal partial class Module1 {
     internal static extern unsafe void DestroySharedHandleNull(gtl.bk* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void DestroySharedHandle(gtl.at* p0);
+    internal static extern unsafe void DestroySharedHandle(gtl.shared_handle* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe gtl.at* ConstructSharedHandle(gtl.at* p0, ixtador.external.Method* p1);
+    internal static extern unsafe gtl.shared_handle* ConstructSharedHandle(gtl.shared_handle* p0, ixtador.external.Method* p1);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe char* GetStringBuffer(std.wstring* p0, uint p1) {
@@ -528,10 +528,10 @@ internal partial class Module1 {
     internal static extern unsafe double* GetDoublePointer(double* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe double* GetMapValuePointer(a.ea* p0);
+    internal static extern unsafe double* GetMapValuePointer(a.map_entry* p0);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe double* GetMapEntryPointer(a.ea* p0);
+    internal static extern unsafe double* GetMapEntryPointer(a.map_entry* p0);
     [System.Runtime.InteropServices.DllImport("IxtadorHost", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void ConfigureSafeAccess(ixtador.document.ISafeAccess* p0);
@@ -1396,15 +1396,15 @@ internal partial class Module1 {
     internal static unsafe object GetHandleObject(ObjectRoot* gcr) {
         return GetObjectHandleTarget(gcr);
     }
-    internal static unsafe void DeleteHolder(std.bm* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
+    internal static unsafe void DeleteHolder(std.functor_holder* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Dealloc) {
         if (_Dealloc) {
             delete((void*)self, 8u);
         }
     }
-    internal static unsafe void* GetHolderPayload(std.bm* self) {
+    internal static unsafe void* GetHolderPayload(std.functor_holder* self) {
         return (void*)((nint)self + 4);
     }
-    internal static unsafe void DestroyStatusBuffer(std.bp* self) {
+    internal static unsafe void DestroyStatusBuffer(std.status_buffer* self) {
         gtl.status* e;
         gtl.status* i = (gtl.status*)(*(int*)((nint)self + 4));
         e = (gtl.status*)(*(int*)self);
@@ -1415,7 +1415,7 @@ internal partial class Module1 {
             } while ((nint)e != (nint)i);
         }
     }
-    internal static unsafe std.bq* GetStringEnd(std.wstring* self, std.bq* result) {
+    internal static unsafe std.wstring_iterator* GetStringEnd(std.wstring* self, std.wstring_iterator* result) {
         char* i = (char*)self;
         int j;
         if (8u > (uint)(*(int*)((nint)self + 20))) {
@@ -1429,11 +1429,11 @@ internal partial class Module1 {
         *(int*)result = (int)(*(int*)((nint)self + 16) * 2 + (nint)i);
         return result;
     }
-    internal static unsafe void AppendStatus(std.bp* self, gtl.status* item) {
+    internal static unsafe void AppendStatus(std.status_buffer* self, gtl.status* item) {
         ConstructStatus((gtl.status*)(*(int*)((nint)self + 4)), item);
         *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 4;
     }
-    internal static unsafe void AppendStatusCopy(std.bp* self, gtl.status* item) {
+    internal static unsafe void AppendStatusCopy(std.status_buffer* self, gtl.status* item) {
         ConstructStatus((gtl.status*)(*(int*)((nint)self + 4)), item);
         *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 4;
     }
@@ -1466,7 +1466,7 @@ internal partial class Module1 {
         return (char*)((int)(_Off * 2u) + (nint)e);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool CharIteratorsEqual(std.ap* self, std.ap* _Right) {
+    internal static unsafe bool CharIteratorsEqual(std.wstring_const_iterator* self, std.wstring_const_iterator* _Right) {
         return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
     }
     internal static int GetIntMinValue() {
@@ -1488,7 +1488,7 @@ internal partial class Module1 {
     internal static long GetLongMaxValue() {
         return long.MaxValue;
     }
-    internal static unsafe std.ap* GetStringBegin(std.wstring* self, std.ap* result) {
+    internal static unsafe std.wstring_const_iterator* GetStringBegin(std.wstring* self, std.wstring_const_iterator* result) {
         char* i = (char*)self;
         int j;
         if (8u > (uint)(*(int*)((nint)self + 20))) {
@@ -1502,7 +1502,7 @@ internal partial class Module1 {
         *(int*)result = (int)i;
         return result;
     }
-    internal static unsafe std.ap* GetStringEnd(std.wstring* self, std.ap* result) {
+    internal static unsafe std.wstring_const_iterator* GetStringEnd(std.wstring* self, std.wstring_const_iterator* result) {
         char* i = (char*)self;
         int j;
         if (8u > (uint)(*(int*)((nint)self + 20))) {
@@ -1522,7 +1522,7 @@ internal partial class Module1 {
     internal static double GetDoubleMaxValue() {
         return double.MaxValue;
     }
-    internal static unsafe std.bq* GetStringBegin(std.wstring* self, std.bq* result) {
+    internal static unsafe std.wstring_iterator* GetStringBegin(std.wstring* self, std.wstring_iterator* result) {
         char* i = (char*)self;
         int j;
         if (8u > (uint)(*(int*)((nint)self + 20))) {
@@ -1536,10 +1536,10 @@ internal partial class Module1 {
         *(int*)result = (int)i;
         return result;
     }
-    internal static unsafe char* GetIteratorPointer(std.bq* _Iter) {
+    internal static unsafe char* GetIteratorPointer(std.wstring_iterator* _Iter) {
         return (char*)(*(int*)_Iter);
     }
-    internal static unsafe std.bq* UnwrapIterator(std.bq* _Arg) {
+    internal static unsafe std.wstring_iterator* UnwrapIterator(std.wstring_iterator* _Arg) {
         return _Arg;
     }
     internal static unsafe void ResizeString(std.wstring* self, uint _Newsize, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch) {
@@ -1770,7 +1770,7 @@ internal partial class Module1 {
     internal static unsafe void FreeTreeHead(std.dt* self) {
         FreeTreeNode((std.tree_node_allocator*)self, (std.tree_node*)(*(int*)self));
     }
-    internal static unsafe void EraseTreeNodes(std.dj* self, std.tree_node* _Rootnode) {
+    internal static unsafe void EraseTreeNodes(std.tree* self, std.tree_node* _Rootnode) {
         std.tree_node* e = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 13) == 0) {
             do {
@@ -1832,7 +1832,7 @@ internal partial class Module1 {
     internal static unsafe void FreeTreeNode(std.tree_node_allocator* _Al, std.tree_node* _Ptr) {
         delete((void*)_Ptr, 24u);
     }
-    internal static unsafe std.tree_node* FindLowerBound(std.dj* self, uint* _Keyval) {
+    internal static unsafe std.tree_node* FindLowerBound(std.tree* self, uint* _Keyval) {
         std.tree_node* e;
         std.tree_node* i = (std.tree_node*)(*(int*)self);
         e = (std.tree_node*)(*(int*)((nint)i + 4));
@@ -1919,7 +1919,7 @@ internal partial class Module1 {
     internal static unsafe void FreeTreeNodeFromTree(std.dt* self, std.tree_node* _Pnode) {
         FreeTreeNode((std.tree_node_allocator*)self, _Pnode);
     }
-    internal static unsafe void FreeNewTreeNode(std.dj* self, std.tree_node* _Newnode) {
+    internal static unsafe void FreeNewTreeNode(std.tree* self, std.tree_node* _Newnode) {
         FreeTreeNode((std.tree_node_allocator*)self, _Newnode);
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -2054,7 +2054,7 @@ internal partial class Module1 {
             double* rhsFirst = (double*)(*(nint*)((nint)rhs + 8));
             double* lhsFirst = (double*)(*(nint*)((nint)lhs + 8));
             double* lhsLast = (double*)(count * 8 + (nint)lhsFirst);
-            std.cx predicate = default;
+            std.equal_to predicate = default;
             return RangeEqual(lhsFirst, lhsLast, rhsFirst, predicate);
         }
         return false;
@@ -2069,12 +2069,12 @@ internal partial class Module1 {
         return -1;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool RangeEqual(double* _First1, double* _Last1, double* _First2, std.cx _Pred) {
-        std.cx d = _Pred;
+    internal static unsafe bool RangeEqual(double* _First1, double* _Last1, double* _First2, std.equal_to _Pred) {
+        std.equal_to d = _Pred;
         return RangeEqualsSequence(_First1, _Last1, _First2, d);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool RangeEqualsSequence(double* _First1, double* _Last1, double* _First2, std.cx _Pred) {
+    internal static unsafe bool RangeEqualsSequence(double* _First1, double* _Last1, double* _First2, std.equal_to _Pred) {
         double* d = _First1;
         if ((nint)_First1 != (nint)_Last1) {
             nint i = (nint)_First2 - (nint)_First1;

@@ -31,7 +31,7 @@ internal struct ObjectRoot { }
 internal struct StringRoot { }
 internal enum __scrt_native_startup_state { uninitialized, initializing, initialized }
 
-namespace a { internal struct ea { } internal struct eh { } }
+namespace a { internal struct map_entry { } internal struct eh { } }
 namespace CrtImplementationDetails
 {
     internal struct LanguageSupport { }
@@ -81,7 +81,7 @@ namespace gtl
     /// <summary>0 when all is well.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct status { }
     internal unsafe struct NativeViewTarget { internal oc.NativeContainerObject* target; }
-    internal struct at { }
+    internal struct shared_handle { }
     internal struct unique_type { }
     internal struct bk { }
     internal struct dk { }
@@ -176,10 +176,10 @@ namespace std
     /// <summary>A wide string: buffer or pointer at 0, size at 16, capacity at 20.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct wstring { }
     internal struct narrow_string { }
-    internal struct ap { }
-    internal struct bq { }
+    internal struct wstring_const_iterator { }
+    internal struct wstring_iterator { }
     internal struct status_vector { }
-    internal struct bp { }
+    internal struct status_buffer { }
     internal struct ax { }
     internal struct bi { }
     internal struct status_allocator { }
@@ -188,7 +188,7 @@ namespace std
     internal struct gid_allocator { }
     internal struct tree_node_allocator { }
     internal struct kind_allocator { }
-    internal struct bm { }
+    internal struct functor_holder { }
     internal struct write_session_guard_holder { }
     internal struct iterate_functor_holder { }
     internal struct build_iterator_v2_holder { }
@@ -199,12 +199,12 @@ namespace std
     internal struct ck { internal struct _Bxty { } }
     internal struct cj { }
     internal struct cr { }
-    internal struct cx { }
+    internal struct equal_to { }
     internal struct da { }
     internal struct double_vector { }
     internal struct gid_vector { }
     internal struct di { }
-    internal struct dj { }
+    internal struct tree { }
     internal struct kind_vector { }
     internal struct dm { }
     internal struct dn { }
