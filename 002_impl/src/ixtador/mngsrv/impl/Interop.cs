@@ -74,7 +74,7 @@ namespace ixtador.mngsrv.impl
         /// whoever supplied it.
         /// </summary>
         unsafe void ReleaseNative()
-        { if (null != ((System.IntPtr) this.mem_).ToPointer() && 0!=(this.nFlags_ & Matrix.HEAP_FLAG))
+        { if (null != this.mem_.ToPointer() && 0!=(this.nFlags_ & Matrix.HEAP_FLAG))
             Module1.FreeMatrixData(ref this.mem_); }
 
         /// <summary>
@@ -153,23 +153,23 @@ namespace ixtador.mngsrv.impl
         /// </summary>
         public virtual unsafe double Dot(Ixtador.Impl.IMatrix matrix)
         {   
-            int m1Rows;
-            m1Rows = Module1.GetVectorLength(ref this.mem_);
+            int length;
+            length = Module1.GetVectorLength(ref this.mem_);
             // A negative length from the native query means this matrix is not a vector.
-            if( 0 > m1Rows)
+            if( 0 > length)
             {
                 throw new System.ArgumentOutOfRangeException("matrix", "Not a valid vector");                             
             }
             double*  mem_ptr, m1_ptr;
             {
-                int mat1rows; 
+                int matrixLength; 
 
                 nint mat1;
                 mat1 =matrix.Data();
-                mat1rows = Module1.GetVectorLength(ref mat1);
+                matrixLength = Module1.GetVectorLength(ref mat1);
                 // The argument must have exactly as many entries as this vector, or it throws
                 // before any element is read.
-                if (mat1rows != m1Rows)
+                if (matrixLength != length)
                 {
                     throw new System.ArgumentOutOfRangeException("matrix", "Not the same size as this");
                 }
@@ -186,7 +186,7 @@ namespace ixtador.mngsrv.impl
             mem_ptr=*((double**) ((nint) Module1.GetMatrixData(ref this.mem_) + 8));
 
 
-            return Module1.fVxV2C(mem_ptr, m1_ptr, m1Rows);                   
+            return Module1.fVxV2C(mem_ptr, m1_ptr, length);                   
         }
 
         public virtual unsafe int Rows
@@ -432,7 +432,7 @@ namespace ixtador.mngsrv.impl
         public virtual unsafe void Wrap(nint data)
         {
 
-            if ( null != ((System.IntPtr) this.mem_).ToPointer() && 0!=(this.nFlags_ & Matrix.HEAP_FLAG))
+            if ( null != this.mem_.ToPointer() && 0!=(this.nFlags_ & Matrix.HEAP_FLAG))
                 Module1.FreeMatrixData(ref this.mem_);
             this.nFlags_ = 0;
             this.mem_ = data;
@@ -626,7 +626,7 @@ namespace ixtador.mngsrv.impl
             double dataValue;
             std.NativeHandleTarget* kparams;
             global::DataParamType paramTypeValue;
-            int colIndex0;
+            int rowIndex;
 
             // The parameter count must equal the number of data columns.
             if( @params.GetLength(0)!=data.GetLength(1))
@@ -640,16 +640,16 @@ namespace ixtador.mngsrv.impl
                 kparams = Module1.CreateParamArray(@params);
 
                 pDataTable = Module1.CreateEvaluator(Module1.as_DataParamType(keyParameter), kparams, (uint)len);
-                colIndex0 = 0;
+                rowIndex = 0;
                 // The guard keeps the do-while loops from running on an empty array. Zero rows
                 // give a table with no entries.
                 if (0<len)
                 {
                     do
                     {
-                        uint row2;
+                        uint row;
                         // Native rows are 1-based, so data row 0 is stored as row 1.
-                        row2 =(uint)(colIndex0+1);
+                        row =(uint)(rowIndex+1);
                             int innerParamIndex;
                             innerParamIndex =0;
                             if(0<paramLen)
@@ -659,13 +659,13 @@ namespace ixtador.mngsrv.impl
                                 { 
 
                                     paramTypeValue = Module1.as_DataParamType(@params[innerParamIndex]);
-                                    dataValue = data[ colIndex0, innerParamIndex ];
-                                    Module1.SetParamValue(pDataTable, row2, paramTypeValue, dataValue);
+                                    dataValue = data[ rowIndex, innerParamIndex ];
+                                    Module1.SetParamValue(pDataTable, row, paramTypeValue, dataValue);
                                     innerParamIndex = innerParamIndex+1;
                                 }while(innerParamIndex<paramLen);
                             }
-                        colIndex0 = colIndex0 + 1;
-                    }while(colIndex0<len);
+                        rowIndex = rowIndex + 1;
+                    }while(rowIndex<len);
                 }
                 // The parameter array is freed only after every value has been written.
                 Module1.DestroyParamVector(kparams);
@@ -965,7 +965,7 @@ namespace ixtador.mngsrv.impl
         }
 
 
-        unsafe uint ResultContextType_()
+        unsafe uint ResultContextTableId_()
         {
             global::tablecontext.ScopedAccess* lAccess;
 
@@ -1000,17 +1000,17 @@ namespace ixtador.mngsrv.impl
 
         public virtual double GetParam(uint param)
         {
-            return Module1.GetContextParam(ResultContextType_(), ResultContextId_(), param, false);
+            return Module1.GetContextParam(ResultContextTableId_(), ResultContextId_(), param, false);
         }
 
         public virtual double GetPrevStepParam(uint param)
         {
-            return Module1.GetContextParam(ResultContextType_(), ResultContextId_(), param, true);
+            return Module1.GetContextParam(ResultContextTableId_(), ResultContextId_(), param, true);
         }
 
         public virtual void SetParam(uint param, double value)
         {
-            Module1.GetContextTable(ResultContextType_()).Set(ResultContextId_(), Module1.as_DataParamType(param), value);
+            Module1.GetContextTable(ResultContextTableId_()).Set(ResultContextId_(), Module1.as_DataParamType(param), value);
         }
 
     }
@@ -1068,41 +1068,40 @@ namespace Ixtador
 
         public static  bool operator==(GID lhs, GID rhs)
         {   
-            int op = lhs.Equals(rhs)?1:0;   return (op == 0) ? false : true ;
+            return lhs.Equals(rhs);
 
         }
 
         public static  bool operator!=(GID lhs, GID rhs)
         {   
-            int op = lhs.Equals(rhs)?1:0;   return (op == 0) ? true : false ;
+            return !lhs.Equals(rhs);
         }
 
         public static  bool operator<(GID lhs, GID rhs)
         {   
             // Ordering is unsigned. An id built from -1 sorts after every id built from a
             // non-negative int.
-            int op = (lhs.value_ < rhs.value_)?1:0;   return (op == 0) ? false : true ;
+            return lhs.value_ < rhs.value_;
         }
 
         public static  bool operator>(GID lhs, GID rhs)
         {   
-            int op = (lhs.value_ > rhs.value_)?1:0;   return (op == 0) ? false : true ;
+            return lhs.value_ > rhs.value_;
         }
 
 // Methods.
 
         public override  string ToString()
         {
-            uint lValue = (uint)value_;
             // Formatted with the current culture.
-            return lValue.ToString(System.Globalization.CultureInfo.CurrentCulture);
+            return value_.ToString(System.Globalization.CultureInfo.CurrentCulture);
         }
 
     // implements IEquatable 
 
         public bool Equals(GID other)
         {
-            int op = (value_ == other.value_)?1:0;    return (op == 0) ? false : true ;
+            return value_ == other.value_;
         }
 
 
@@ -1120,8 +1119,7 @@ namespace Ixtador
 
        public override int GetHashCode()
         {   
-            uint lValue = (uint)value_;
-            return lValue.GetHashCode();
+            return value_.GetHashCode();
        }
     }
 
@@ -1144,14 +1142,14 @@ namespace Ixtador
         public static bool operator==(GGID lhs, 
           GGID rhs)
         {   
-            int op = lhs.Equals(rhs)?1:0;   return (op == 0) ? false : true ;
+            return lhs.Equals(rhs);
 
         }
 
         public static bool operator!=(GGID lhs, 
           GGID rhs)
         {   
-            int op = lhs.Equals(rhs)?1:0;   return (op == 0) ? true : false ;
+            return !lhs.Equals(rhs);
         }
 
 
@@ -1159,13 +1157,13 @@ namespace Ixtador
           GGID rhs)
         {   
             // Ordering follows CompareTo: container first, then object.
-            int op = (lhs.CompareTo(rhs)<0)?1:0;   return (op == 0) ? false : true ;
+            return lhs.CompareTo(rhs)<0;
         }
 
         public static bool operator>(GGID lhs, 
           GGID rhs)
         {   
-            int op = (lhs.CompareTo(rhs)>0)?1:0;   return (op == 0) ? false : true ;
+            return lhs.CompareTo(rhs)>0;
         }
 
         public override string ToString()
