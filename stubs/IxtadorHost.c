@@ -1,6 +1,6 @@
 /*
  * Stand-in for the analysis host program that Ixtador add-ins run in. The host is not rebuilt:
- * this library exports only the functions that the implementation (002_impl, Module1) imports
+ * this library exports only the functions that the implementation (Ixtador.MngSrv.Interop64, Module1) imports
  * and that a job calls, doing their work for real. The open project is read from the plain text
  * file that the environment variable IXTADOR_PROJECT names; README.md gives its format.
  */
